@@ -1,0 +1,554 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.Linq;
+using System.Data.Linq.Mapping;
+using System.Data;
+using System.Linq.Expressions;
+
+#pragma warning disable 1591
+
+namespace WelraLia.Models
+{
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.DetallePagoCuotaDisciplina")]
+	public class DetallePagoCuotaDisciplina : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _idDetallePagoCuotaDisciplina;
+		
+		private System.Nullable<int> _idPagoCuota;
+		
+		private System.Nullable<int> _idDetalleCuotaDisciplina;
+		
+		private System.Nullable<System.DateTime> _fecha;
+		
+		private EntityRef<DetalleCuotaDisciplina> _DetalleCuotaDisciplina;
+		
+		private EntityRef<PagoCuota> _PagoCuota;
+		
+		public DetallePagoCuotaDisciplina()
+		{
+			this._DetalleCuotaDisciplina = default(EntityRef<DetalleCuotaDisciplina>);
+			this._PagoCuota = default(EntityRef<PagoCuota>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idDetallePagoCuotaDisciplina", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int idDetallePagoCuotaDisciplina
+		{
+			get
+			{
+				return this._idDetallePagoCuotaDisciplina;
+			}
+			set
+			{
+				if ((this._idDetallePagoCuotaDisciplina != value))
+				{
+					this.SendPropertyChanging();
+					this._idDetallePagoCuotaDisciplina = value;
+					this.SendPropertyChanged("idDetallePagoCuotaDisciplina");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idPagoCuota", DbType="Int")]
+		public System.Nullable<int> idPagoCuota
+		{
+			get
+			{
+				return this._idPagoCuota;
+			}
+			set
+			{
+				if ((this._idPagoCuota != value))
+				{
+					if (this._PagoCuota.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._idPagoCuota = value;
+					this.SendPropertyChanged("idPagoCuota");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idDetalleCuotaDisciplina", DbType="Int")]
+		public System.Nullable<int> idDetalleCuotaDisciplina
+		{
+			get
+			{
+				return this._idDetalleCuotaDisciplina;
+			}
+			set
+			{
+				if ((this._idDetalleCuotaDisciplina != value))
+				{
+					if (this._DetalleCuotaDisciplina.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._idDetalleCuotaDisciplina = value;
+					this.SendPropertyChanged("idDetalleCuotaDisciplina");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_fecha", DbType="Date")]
+		public System.Nullable<System.DateTime> fecha
+		{
+			get
+			{
+				return this._fecha;
+			}
+			set
+			{
+				if ((this._fecha != value))
+				{
+					this.SendPropertyChanging();
+					this._fecha = value;
+					this.SendPropertyChanged("fecha");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="DetalleCuotaDisciplina_DetallePagoCuotaDisciplina", Storage="_DetalleCuotaDisciplina", ThisKey="idDetalleCuotaDisciplina", OtherKey="idDetalleCuotaDisciplina", IsForeignKey=true)]
+		public DetalleCuotaDisciplina DetalleCuotaDisciplina
+		{
+			get
+			{
+				return this._DetalleCuotaDisciplina.Entity;
+			}
+			set
+			{
+				DetalleCuotaDisciplina previousValue = this._DetalleCuotaDisciplina.Entity;
+				if (((previousValue != value) 
+							|| (this._DetalleCuotaDisciplina.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._DetalleCuotaDisciplina.Entity = null;
+						previousValue.DetallePagoCuotaDisciplinas.Remove(this);
+					}
+					this._DetalleCuotaDisciplina.Entity = value;
+					if ((value != null))
+					{
+						value.DetallePagoCuotaDisciplinas.Add(this);
+						this._idDetalleCuotaDisciplina = value.idDetalleCuotaDisciplina;
+					}
+					else
+					{
+						this._idDetalleCuotaDisciplina = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("DetalleCuotaDisciplina");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PagoCuota_DetallePagoCuotaDisciplina", Storage="_PagoCuota", ThisKey="idPagoCuota", OtherKey="idPagoCuota", IsForeignKey=true)]
+		public PagoCuota PagoCuota
+		{
+			get
+			{
+				return this._PagoCuota.Entity;
+			}
+			set
+			{
+				PagoCuota previousValue = this._PagoCuota.Entity;
+				if (((previousValue != value) 
+							|| (this._PagoCuota.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._PagoCuota.Entity = null;
+						previousValue.DetallePagoCuotaDisciplinas.Remove(this);
+					}
+					this._PagoCuota.Entity = value;
+					if ((value != null))
+					{
+						value.DetallePagoCuotaDisciplinas.Add(this);
+						this._idPagoCuota = value.idPagoCuota;
+					}
+					else
+					{
+						this._idPagoCuota = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("PagoCuota");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.DetallePagoCuotaGrupo")]
+	public class DetallePagoCuotaGrupo : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _idDetallePagoCuotaGrupo;
+		
+		private System.Nullable<int> _idPagoCuota;
+		
+		private System.Nullable<int> _idDetalleCuotaGrupo;
+		
+		private System.Nullable<System.DateTime> _fecha;
+		
+		private EntityRef<DetalleCuotaGrupo> _DetalleCuotaGrupo;
+		
+		private EntityRef<PagoCuota> _PagoCuota;
+		
+		public DetallePagoCuotaGrupo()
+		{
+			this._DetalleCuotaGrupo = default(EntityRef<DetalleCuotaGrupo>);
+			this._PagoCuota = default(EntityRef<PagoCuota>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idDetallePagoCuotaGrupo", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int idDetallePagoCuotaGrupo
+		{
+			get
+			{
+				return this._idDetallePagoCuotaGrupo;
+			}
+			set
+			{
+				if ((this._idDetallePagoCuotaGrupo != value))
+				{
+					this.SendPropertyChanging();
+					this._idDetallePagoCuotaGrupo = value;
+					this.SendPropertyChanged("idDetallePagoCuotaGrupo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idPagoCuota", DbType="Int")]
+		public System.Nullable<int> idPagoCuota
+		{
+			get
+			{
+				return this._idPagoCuota;
+			}
+			set
+			{
+				if ((this._idPagoCuota != value))
+				{
+					if (this._PagoCuota.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._idPagoCuota = value;
+					this.SendPropertyChanged("idPagoCuota");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idDetalleCuotaGrupo", DbType="Int")]
+		public System.Nullable<int> idDetalleCuotaGrupo
+		{
+			get
+			{
+				return this._idDetalleCuotaGrupo;
+			}
+			set
+			{
+				if ((this._idDetalleCuotaGrupo != value))
+				{
+					if (this._DetalleCuotaGrupo.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._idDetalleCuotaGrupo = value;
+					this.SendPropertyChanged("idDetalleCuotaGrupo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_fecha", DbType="Date")]
+		public System.Nullable<System.DateTime> fecha
+		{
+			get
+			{
+				return this._fecha;
+			}
+			set
+			{
+				if ((this._fecha != value))
+				{
+					this.SendPropertyChanging();
+					this._fecha = value;
+					this.SendPropertyChanged("fecha");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="DetalleCuotaGrupo_DetallePagoCuotaGrupo", Storage="_DetalleCuotaGrupo", ThisKey="idDetalleCuotaGrupo", OtherKey="idDetalleCuotaGrupo", IsForeignKey=true)]
+		public DetalleCuotaGrupo DetalleCuotaGrupo
+		{
+			get
+			{
+				return this._DetalleCuotaGrupo.Entity;
+			}
+			set
+			{
+				DetalleCuotaGrupo previousValue = this._DetalleCuotaGrupo.Entity;
+				if (((previousValue != value) 
+							|| (this._DetalleCuotaGrupo.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._DetalleCuotaGrupo.Entity = null;
+						previousValue.DetallePagoCuotaGrupos.Remove(this);
+					}
+					this._DetalleCuotaGrupo.Entity = value;
+					if ((value != null))
+					{
+						value.DetallePagoCuotaGrupos.Add(this);
+						this._idDetalleCuotaGrupo = value.idDetalleCuotaGrupo;
+					}
+					else
+					{
+						this._idDetalleCuotaGrupo = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("DetalleCuotaGrupo");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PagoCuota_DetallePagoCuotaGrupo", Storage="_PagoCuota", ThisKey="idPagoCuota", OtherKey="idPagoCuota", IsForeignKey=true)]
+		public PagoCuota PagoCuota
+		{
+			get
+			{
+				return this._PagoCuota.Entity;
+			}
+			set
+			{
+				PagoCuota previousValue = this._PagoCuota.Entity;
+				if (((previousValue != value) 
+							|| (this._PagoCuota.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._PagoCuota.Entity = null;
+						previousValue.DetallePagoCuotaGrupos.Remove(this);
+					}
+					this._PagoCuota.Entity = value;
+					if ((value != null))
+					{
+						value.DetallePagoCuotaGrupos.Add(this);
+						this._idPagoCuota = value.idPagoCuota;
+					}
+					else
+					{
+						this._idPagoCuota = default(Nullable<int>);
+					}
+					this.SendPropertyChanged("PagoCuota");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.PagoCuota")]
+	public class PagoCuota : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _idPagoCuota;
+		
+		private System.Nullable<System.DateTime> _fechaPagoFinal;
+		
+		private EntitySet<CuotaAlumno> _CuotaAlumnos;
+		
+		private EntitySet<DetallePagoCuotaDisciplina> _DetallePagoCuotaDisciplinas;
+		
+		private EntitySet<DetallePagoCuotaGrupo> _DetallePagoCuotaGrupos;
+		
+		public PagoCuota()
+		{
+			this._CuotaAlumnos = new EntitySet<CuotaAlumno>(new Action<CuotaAlumno>(this.attach_CuotaAlumnos), new Action<CuotaAlumno>(this.detach_CuotaAlumnos));
+			this._DetallePagoCuotaDisciplinas = new EntitySet<DetallePagoCuotaDisciplina>(new Action<DetallePagoCuotaDisciplina>(this.attach_DetallePagoCuotaDisciplinas), new Action<DetallePagoCuotaDisciplina>(this.detach_DetallePagoCuotaDisciplinas));
+			this._DetallePagoCuotaGrupos = new EntitySet<DetallePagoCuotaGrupo>(new Action<DetallePagoCuotaGrupo>(this.attach_DetallePagoCuotaGrupos), new Action<DetallePagoCuotaGrupo>(this.detach_DetallePagoCuotaGrupos));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idPagoCuota", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int idPagoCuota
+		{
+			get
+			{
+				return this._idPagoCuota;
+			}
+			set
+			{
+				if ((this._idPagoCuota != value))
+				{
+					this.SendPropertyChanging();
+					this._idPagoCuota = value;
+					this.SendPropertyChanged("idPagoCuota");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_fechaPagoFinal", DbType="Date")]
+		public System.Nullable<System.DateTime> fechaPagoFinal
+		{
+			get
+			{
+				return this._fechaPagoFinal;
+			}
+			set
+			{
+				if ((this._fechaPagoFinal != value))
+				{
+					this.SendPropertyChanging();
+					this._fechaPagoFinal = value;
+					this.SendPropertyChanged("fechaPagoFinal");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PagoCuota_CuotaAlumno", Storage="_CuotaAlumnos", ThisKey="idPagoCuota", OtherKey="idPagoCuota")]
+		public EntitySet<CuotaAlumno> CuotaAlumnos
+		{
+			get
+			{
+				return this._CuotaAlumnos;
+			}
+			set
+			{
+				this._CuotaAlumnos.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PagoCuota_DetallePagoCuotaDisciplina", Storage="_DetallePagoCuotaDisciplinas", ThisKey="idPagoCuota", OtherKey="idPagoCuota")]
+		public EntitySet<DetallePagoCuotaDisciplina> DetallePagoCuotaDisciplinas
+		{
+			get
+			{
+				return this._DetallePagoCuotaDisciplinas;
+			}
+			set
+			{
+				this._DetallePagoCuotaDisciplinas.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="PagoCuota_DetallePagoCuotaGrupo", Storage="_DetallePagoCuotaGrupos", ThisKey="idPagoCuota", OtherKey="idPagoCuota")]
+		public EntitySet<DetallePagoCuotaGrupo> DetallePagoCuotaGrupos
+		{
+			get
+			{
+				return this._DetallePagoCuotaGrupos;
+			}
+			set
+			{
+				this._DetallePagoCuotaGrupos.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_CuotaAlumnos(CuotaAlumno entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = this;
+		}
+		
+		private void detach_CuotaAlumnos(CuotaAlumno entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = null;
+		}
+		
+		private void attach_DetallePagoCuotaDisciplinas(DetallePagoCuotaDisciplina entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = this;
+		}
+		
+		private void detach_DetallePagoCuotaDisciplinas(DetallePagoCuotaDisciplina entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = null;
+		}
+		
+		private void attach_DetallePagoCuotaGrupos(DetallePagoCuotaGrupo entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = this;
+		}
+		
+		private void detach_DetallePagoCuotaGrupos(DetallePagoCuotaGrupo entity)
+		{
+			this.SendPropertyChanging();
+			entity.PagoCuota = null;
+		}
+	}
+}
+#pragma warning restore 1591
