@@ -2,7 +2,7 @@ using System.Web;
 using DataAnnotationsExtensions.ClientValidation;
 using WebActivator;
 
-[assembly: PreApplicationStartMethod(typeof(WelraLia.App_Start.RegisterClientValidationExtensions), "Start")]
+[assembly: WebActivator.PreApplicationStartMethod(typeof(WelraLia.App_Start.RegisterClientValidationExtensions), "Start")]
 
 namespace WelraLia.App_Start {
     public static class RegisterClientValidationExtensions {

@@ -177,7 +177,7 @@ namespace WelraLia.Controllers
         }
         private void AddHTMLText(Document doc, string html)
         {
-            List<IElement> elements = HTMLWorker.ParseToList(new StringReader(html), null);
+            List<IElement> elements = HtmlWorker.ParseToList(new StringReader(html), null);
             foreach (var item in elements)
             {
                 doc.Add(item);

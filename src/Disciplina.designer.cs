@@ -1,0 +1,180 @@
+#pragma warning disable 1591
+
+namespace WelraLia.Models
+{
+	using System.Data.Linq;
+	using System.Data.Linq.Mapping;
+	using System.Data;
+	using System.Collections.Generic;
+	using System.Linq.Expressions;
+	using System.ComponentModel;
+	using System;
+
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Disciplina")]
+	public class Disciplina : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _codDisciplina;
+		
+		private string _nombre;
+		
+		private string _descripcion;
+		
+		private System.Nullable<int> _idEstado;
+		
+		private EntitySet<Catedra> _Catedra;
+		
+		private EntitySet<Curso> _Curso;
+		
+		public Disciplina()
+		{
+			this._Catedra = new EntitySet<Catedra>(new Action<Catedra>(this.attach_Catedra), new Action<Catedra>(this.detach_Catedra));
+			this._Curso = new EntitySet<Curso>(new Action<Curso>(this.attach_Curso), new Action<Curso>(this.detach_Curso));
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_codDisciplina", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int codDisciplina
+		{
+			get
+			{
+				return this._codDisciplina;
+			}
+			set
+			{
+				if ((this._codDisciplina != value))
+				{
+					this.SendPropertyChanging();
+					this._codDisciplina = value;
+					this.SendPropertyChanged("codDisciplina");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_nombre", DbType="Char(30)")]
+		public string nombre
+		{
+			get
+			{
+				return this._nombre;
+			}
+			set
+			{
+				if ((this._nombre != value))
+				{
+					this.SendPropertyChanging();
+					this._nombre = value;
+					this.SendPropertyChanged("nombre");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_descripcion", DbType="Char(50)")]
+		public string descripcion
+		{
+			get
+			{
+				return this._descripcion;
+			}
+			set
+			{
+				if ((this._descripcion != value))
+				{
+					this.SendPropertyChanging();
+					this._descripcion = value;
+					this.SendPropertyChanged("descripcion");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_idEstado", DbType="Int")]
+		public System.Nullable<int> idEstado
+		{
+			get
+			{
+				return this._idEstado;
+			}
+			set
+			{
+				if ((this._idEstado != value))
+				{
+					this.SendPropertyChanging();
+					this._idEstado = value;
+					this.SendPropertyChanged("idEstado");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Disciplina_Catedra", Storage="_Catedra", ThisKey="codDisciplina", OtherKey="codDisciplina")]
+		public EntitySet<Catedra> Catedra
+		{
+			get
+			{
+				return this._Catedra;
+			}
+			set
+			{
+				this._Catedra.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Disciplina_Curso", Storage="_Curso", ThisKey="codDisciplina", OtherKey="codDisciplina")]
+		public EntitySet<Curso> Curso
+		{
+			get
+			{
+				return this._Curso;
+			}
+			set
+			{
+				this._Curso.Assign(value);
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_Catedra(Catedra entity)
+		{
+			this.SendPropertyChanging();
+			entity.Disciplina = this;
+		}
+		
+		private void detach_Catedra(Catedra entity)
+		{
+			this.SendPropertyChanging();
+			entity.Disciplina = null;
+		}
+		
+		private void attach_Curso(Curso entity)
+		{
+			this.SendPropertyChanging();
+			entity.Disciplina = this;
+		}
+		
+		private void detach_Curso(Curso entity)
+		{
+			this.SendPropertyChanging();
+			entity.Disciplina = null;
+		}
+	}
+}
+#pragma warning restore 1591
