@@ -186,6 +186,8 @@ namespace WelraLia.Models
         {
             Alumno alu = GetAlumnoById(id);
 
+            EditTutor(alumno.tutor); // antes que el alumno: si comparten domicilio, quedan los datos del alumno
+
             int nroDocumento = alu.nroDocumento;
             int codTipoDocumento = alu.codTipoDocumento;
 
@@ -209,7 +211,7 @@ namespace WelraLia.Models
                 Telefono fijo = telefonoService.GetTelefonoFijoBD(alu.nroDocumento, alu.codTipoDocumento);
                 if (fijo != null)
                 {
-                    fijo.numero = alumno.telefonoFijo;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", alumno.telefonoFijo, fijo.numero);
                 }
                 else
                 {
@@ -226,7 +228,7 @@ namespace WelraLia.Models
                 Telefono celular = telefonoService.GetTelefonoCelularBD(alu.nroDocumento, alu.codTipoDocumento);
                 if (celular != null)
                 {
-                    celular.numero = alumno.telefonoCelular;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", alumno.telefonoCelular, celular.numero);
                 }
                 else
                 {
@@ -241,8 +243,6 @@ namespace WelraLia.Models
 
             FichaMedicaService fichaMedServ = new FichaMedicaService();
             fichaMedServ.Edit(id, alumno.fichaMedica);
-
-            EditTutor(alumno.tutor);
 
             db.SubmitChanges();
         }
@@ -612,7 +612,7 @@ namespace WelraLia.Models
                 Telefono fijo = telefonoService.GetTelefonoFijoBD(p.nroDocumento,p.codTipoDocumento);
                 if (fijo != null)
                 {
-                    fijo.numero = persona.telefonoFijo;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", persona.telefonoFijo, fijo.numero);
                 }
                 else
                 {
@@ -629,7 +629,7 @@ namespace WelraLia.Models
                 Telefono celular = telefonoService.GetTelefonoCelularBD(p.nroDocumento, p.codTipoDocumento);
                 if (celular != null)
                 {
-                    celular.numero = persona.telefonoCelular;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", persona.telefonoCelular, celular.numero);
                 }
                 else
                 {

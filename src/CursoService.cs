@@ -270,10 +270,10 @@ namespace WelraLia.Models
 
             foreach (MaterialEstudio item in materialestudio)
             {
-                // Drops any path before the last backslash, e.g. "C:\docs\a.pdf" becomes "a.pdf";
-                // with no backslash, LastIndexOf gives -1 and the name is kept whole. Entities are
+                // Drops any path before the last backslash or slash, e.g. "C:\docs\a.pdf" becomes "a.pdf";
+                // with neither, LastIndexOfAny gives -1 and the name is kept whole. Entities are
                 // tracked, so a later SubmitChanges would store the shortened name.
-                int puntoBarra = item.nombre.LastIndexOf("\\");
+                int puntoBarra = item.nombre.LastIndexOfAny(new[] { '\\', '/' });
                 item.nombre = item.nombre.Substring(puntoBarra + 1);
             }
             

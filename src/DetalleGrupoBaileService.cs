@@ -245,7 +245,7 @@ namespace WelraLia.Models
             List<HorarioGrupo> horario = new List<HorarioGrupo>();
             try
             {
-                horario = db.ExecuteQuery<HorarioGrupo>(@"select h1.idGrupoBaile, h1.año, h1.idHorarioGrupo, h1.diaCursado, h1.horaInicio, h1.horaFin
+                horario = db.ExecuteQuery<HorarioGrupo>(@"select h1.idGrupoBaile, h1.año, h1.idHorarioGrupo, h1.diaCursado, h1.horaInicio, h1.horaFin, h1.idAgenda, h1.idEstado
                            from HorarioGrupo as h1
                            where h1.idGrupoBaile = " + id + @" and h1.idEstado != 2 and h1.año = " + año).ToList();
             }

@@ -209,7 +209,7 @@ namespace WelraLia.Models
             try
             {
                 Curso cursoEditar = GetByIdCurso(curso.codCurso);
-                cursoEditar.idEstado = 2;
+                cursoEditar.idEstado = 3;
                 db.SubmitChanges();
             }
             catch (Exception ex)
@@ -272,16 +272,12 @@ namespace WelraLia.Models
                 ex.Message.ToString();
             };
         }
-        /// <summary>
-        /// Affects only the first timetable of the course; a course with several timetables keeps
-        /// the others unchanged.
-        /// </summary>
         public void SuspenderHorarios(HorarioCurso horarioCurso)
         {
             try
             {
-                HorarioCurso horario = GetHorarioByCurso(horarioCurso.codCurso);
-                horario.idEstado = 2;
+                HorarioCurso horario = db.HorarioCurso.FirstOrDefault(x => x.codHorarioCurso == horarioCurso.codHorarioCurso);
+                horario.idEstado = 3;
                 db.SubmitChanges();
             }
             catch (Exception ex)

@@ -107,7 +107,7 @@ namespace WelraLia.Models
             HorarioGrupo HorarioGrupo = new HorarioGrupo();
             try
             {
-                HorarioGrupo = db.ExecuteQuery<HorarioGrupo>("select h1.idHorarioGrupo, h1.idGrupoBaile, h1.año, h1.diaCursado, h1.horaInicio, h1.horaFin \r\n" +
+                HorarioGrupo = db.ExecuteQuery<HorarioGrupo>("select h1.idHorarioGrupo, h1.idGrupoBaile, h1.año, h1.diaCursado, h1.horaInicio, h1.horaFin, h1.idAgenda, h1.idEstado \r\n" +
                            "from HorarioGrupo as h1\r\n" +
                            "where h1.idGrupoBaile = {0} and h1.año = {1}", grupo, año).Single();
             }

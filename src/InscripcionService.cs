@@ -37,9 +37,9 @@ namespace WelraLia.Models
 
         public List<Curso> GetDetalleInscripcionCursos(int id)
         {
-            List<Curso> cursos = db.ExecuteQuery<Curso>(@"select d1.nombre as nombre, ca1.denominacion as denominacion, c1.cupo as cupo 
+            List<Curso> cursos = db.ExecuteQuery<Curso>(@"select c1.codCurso as codCurso, d1.nombre as nombre, ca1.denominacion as denominacion, c1.cupo as cupo 
                from Curso as c1, Disciplina as d1, Catedra as ca1, DetalleInscripcionCurso as dc1
-               where dc1.idCurso = {0} and dc1.idCurso = c1.codCurso and c1.codCatedra = ca1.codCatedra and c1.codDIsciplina = d1.CodDisciplina", id).ToList();
+               where dc1.nroInscripcion = {0} and dc1.idCurso = c1.codCurso and c1.codCatedra = ca1.codCatedra and c1.codDIsciplina = d1.CodDisciplina", id).ToList();
             
             return cursos;
         }

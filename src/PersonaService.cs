@@ -37,7 +37,7 @@ namespace WelraLia.Models
         ///
         public PersonaModel GetPersonaByDni(int tipoDoc, int nroDoc)
         {
-            PersonaModel persona = new PersonaModel();
+            PersonaModel persona = null;
             try
             {
 		persona = db.ExecuteQuery<PersonaModel>(@"select t1.nombre as tipoDocumento, p2.codTipoDocumento as codTipoDocumento, p2.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, s1.descripcion as sexo, p2.fechaNacimiento as fechaNacimiento, p2.mail as mail, d1.calle as calle, d1.numero as numero, d1.piso as piso, d1.depto as depto, b1.nombre as barrio, b1.codigoPostal as codigoPostal, l1.nombre as localidad, p3.nombre as provincia, p2.idSexo as idSexo, p3.codProvincia as codProvincia, l1.codLocalidad as codLocalidad, b1.codBarrio as codBarrio

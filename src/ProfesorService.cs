@@ -249,7 +249,7 @@ namespace WelraLia.Models
                 Telefono telFijo = telefonoService.GetTelefonoFijoBD(profe.nroDocumento, profe.codTipoDocumento);
                 if (telFijo != null)
                 {
-                    telFijo.numero = profesor.telefonoFijo;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", profesor.telefonoFijo, telFijo.numero);
                 }
                 else
                 {
@@ -269,7 +269,7 @@ namespace WelraLia.Models
 
                 if (telCelular != null)
                 {
-                    telCelular.numero = profesor.telefonoCelular;
+                    db.ExecuteCommand("update Telefono set numero = {0} where numero = {1}", profesor.telefonoCelular, telCelular.numero);
 
                 }
                 else
@@ -375,7 +375,7 @@ namespace WelraLia.Models
 
         public ProfesorPersona GetById(int id)
         {
-            ProfesorPersona profesor = new ProfesorPersona();
+            ProfesorPersona profesor = null;
             try
             {
                 profesor = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, t1.nombre as tipoDocumento, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, s1.descripcion as sexo, p2.fechaNacimiento as fechaNacimiento, p2.mail as mail, d1.calle as calle, d1.numero as numero, d1.piso as piso, d1.depto as depto, b1.nombre as barrio, b1.codigoPostal as codigoPostal, l1.nombre as localidad, p3.nombre as provincia, p2.idSexo as idSexo, p3.codProvincia as codProvincia, l1.codLocalidad as codLocalidad, b1.codBarrio as codBarrio, p2.nombreUsuario as nombreUsuario

@@ -7,10 +7,13 @@
 //   INSERT ...  SELECT CONVERT(Int,SCOPE_IDENTITY()) AS [value]
 //                                             -> INSERT ...; SELECT last_insert_rowid() AS [value]
 //   a number glued to a keyword (= 5and ...)  -> = 5 and ...
+// Dates go to SQLite as text, 'yyyy-MM-dd' when they have no time of day, so that a date compares
+// equal to the same date written by hand (LINQ to SQL's updates check every column's old value);
 // and the transaction answers Connection with the wrapping connection, as LINQ to SQL checks.
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -202,6 +205,16 @@ namespace WelraLia.Stubs
             inner.Connection = connection == null ? null : connection.Inner;
             inner.Transaction = transaction == null ? null : transaction.Inner;
             inner.CommandText = ToSqlite(CommandText);
+            foreach (SqliteParameter parameter in inner.Parameters)
+            {
+                if (parameter.Value is DateTime)
+                {
+                    DateTime date = (DateTime)parameter.Value;
+                    parameter.DbType = DbType.String;
+                    parameter.Value = date.TimeOfDay == TimeSpan.Zero ? date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)
+                        : date.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture).TrimEnd('.');
+                }
+            }
             return inner;
         }
 

@@ -159,6 +159,7 @@ namespace WelraLia.Controllers
         [HttpPost]
         public ActionResult Create(AlumnoPersonaModel alumno) {
 
+            if (alumno.tutor.nroDocumento == 0) ModelState.Remove("tutor.fechaNacimiento"); // sin tutor
             if (ModelState.IsValid) {
                 AlumnoService personaService = new AlumnoService();
 
@@ -189,7 +190,7 @@ namespace WelraLia.Controllers
 
             AlumnoService personaService = new AlumnoService();
 
-            persona = personaService.GetById2(id);
+            persona = personaService.exitsTutor(id) ? personaService.GetById2(id) : personaService.GetById(id);
 
             if (persona != null) {
                 TelefonoModel telFijoP = telService.GetTelefonoFijo(persona.nroDocumento, persona.codTipoDocumento);
@@ -219,7 +220,7 @@ namespace WelraLia.Controllers
                     persona.tutor.apellido = persona.tutor.apellido.Trim();
                     persona.tutor.calle = persona.tutor.calle.Trim();
                     persona.tutor.numero = persona.tutor.numero.Trim();
-                    persona.tutor.mail = persona.tutor.mail.Trim();
+                    if (persona.tutor.mail != null) persona.tutor.mail = persona.tutor.mail.Trim();
                     if (persona.tutor.depto != null)
                         persona.tutor.depto = persona.tutor.depto.Trim();
                     if (persona.tutor.piso != null)
@@ -269,6 +270,10 @@ namespace WelraLia.Controllers
                 return RedirectToAction("Details", new { id });
             }
             else {
+                FillDropDownListTipoDoc(alumno.codTipoDocumento);
+                FillDropDownList(alumno.idSexo, alumno.codProvincia, alumno.codLocalidad, alumno.codBarrio);
+                FillDropDownList2(alumno.fichaMedica.idGrupoSanguineo, alumno.fichaMedica.idFactor);
+                FillDropDownListTipoAnt(0);
                 return View(alumno);
             }
         }
@@ -281,10 +286,10 @@ namespace WelraLia.Controllers
 
             AlumnoPersonaModel alumno = alumnoService.GetById(id);
 
-            if (alumno != null)
+            if (alumno.idAlumno != 0)
                 return View(alumno);
             else
-                return View("Error", "El código del alumno que desea eliminar no existe.");
+                return View("Error", (object)"El código del alumno que desea eliminar no existe.");
         }
 
         //

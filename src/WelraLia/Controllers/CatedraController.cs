@@ -192,7 +192,7 @@ namespace WelraLia.Controllers
             }
             else
             {
-                return View("Error", "El código de la catedra que desea eliminar no existe.");
+                return View("Error", (object)"El código de la catedra que desea eliminar no existe.");
             }
         }
         [HttpPost]
@@ -249,7 +249,6 @@ namespace WelraLia.Controllers
                     }
                 }
                 // Returns message that successfully uploaded  
-                Response.ContentType = "text/plain";
                 Response.Write("File(s) uploaded successfully!");
             }
             catch (Exception ex)
@@ -287,7 +286,7 @@ namespace WelraLia.Controllers
             MaterialEstudioCatedra archivo = cserv.GetMaterialById(id);
             binario = archivo.binario.ToArray();
             url = archivo.nombre;
-            int index = url.LastIndexOf("\\");
+            int index = url.LastIndexOf(Path.DirectorySeparatorChar);
             url = url.Substring(index + 1);
             return File(binario, "text", url);
         }

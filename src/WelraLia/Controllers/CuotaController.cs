@@ -39,7 +39,7 @@ namespace WelraLia.Controllers
 
                 if (existe == 0)
                 {
-                    return RedirectToAction("Create", "Alumno", new { tipoDoc, alumno.nroDocumento });
+                    return RedirectToAction("Create", "Alumno", new { idTipo = tipoDoc, nroDoc = alumno.nroDocumento });
                 }
                 else if (existe == 1)
                 {
@@ -49,7 +49,7 @@ namespace WelraLia.Controllers
                 else if (existe == 2)
                 {
                     apm = aserv.GetPersonaByDNI(tipoDoc, (int)alumno.nroDocumento);
-                    return RedirectToAction("MensajeVerificacion", "Alumno", new { tipoDoc, apm.nroDocumento });
+                    return RedirectToAction("MensajeVerificacion", "Alumno", new { idTipo = tipoDoc, nroDoc = apm.nroDocumento });
                 }
             }
             FillDropDownList(0);

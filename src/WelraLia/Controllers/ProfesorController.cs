@@ -248,7 +248,7 @@ namespace WelraLia.Controllers
                 return View(profesor);
                 
             }
-            return View("Error", string.Format("El código del profesor que desea eliminar no existe."));
+            return View("Error", (object)string.Format("El código del profesor que desea eliminar no existe."));
         }
         [HttpPost]
         public ActionResult Delete(int id,string confirmar)
