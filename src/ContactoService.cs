@@ -48,12 +48,8 @@ namespace WelraLia.Models
                     strBody += "</FONT></DIV></BODY></HTML>";
                     ContentType mimeType = new System.Net.Mime.ContentType("text/html");
                     AlternateView alternate = AlternateView.CreateAlternateViewFromString(strBody, mimeType);
+                    // Host, port and TLS come from system.net/mailSettings/smtp in the configuration.
                     SmtpClient smtp = new SmtpClient();
-                    smtp.Host = "smtp.gmail.com";
-                    // Port 587 with EnableSsl uses STARTTLS; the credentials are sent only after
-                    // the connection is upgraded.
-                    smtp.Port = 587;
-                    smtp.EnableSsl = true;
                     smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                     smtp.UseDefaultCredentials = false;
                     smtp.Credentials = new System.Net.NetworkCredential(from.Address, "SMTP_PASSWORD");

@@ -1,5 +1,10 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Reflection;
+using System.Web;
+using System.Web.Configuration;
+using System.Web.Security;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -14,6 +19,26 @@ namespace WelraLia.Tests
     public abstract class BaseDeDatos : IDisposable
     {
         protected readonly string Carpeta;
+
+        // Outside ASP.NET, System.Web reads its sections from the machine's web.config only, and takes
+        // ConfigurationManager over the first time it is used. It is started once here, then
+        // ConfigurationManager goes back to the tests' App.config (connection string, provider
+        // factories, mail settings) and Membership gets App.config's providers, as its own start reads
+        // them from Web.config. The application's path lets forms authentication read its defaults.
+        static BaseDeDatos()
+        {
+            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            MembershipSection seccion = (MembershipSection)ConfigurationManager.GetSection("system.web/membership");
+            MembershipProviderCollection proveedores = new MembershipProviderCollection();
+            ProvidersHelper.InstantiateProviders(seccion.Providers, proveedores, typeof(MembershipProvider));
+            FieldInfo sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object propio = sistema.GetValue(null);
+            Membership.Provider.GetType();
+            sistema.SetValue(null, propio);
+            typeof(Membership).GetField("providers", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, proveedores);
+            typeof(Membership).GetField("provider", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, proveedores[seccion.DefaultProvider]);
+        }
 
         protected BaseDeDatos()
         {

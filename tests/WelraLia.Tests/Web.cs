@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Specialized;
-using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
-using System.Web.Configuration;
 using System.Web.Routing;
 using System.Web.Security;
 using System.Web.SessionState;
@@ -20,25 +18,6 @@ namespace WelraLia.Tests
     /// </summary>
     public static class Web
     {
-        // Outside ASP.NET, System.Web reads its sections from the machine's web.config only, so
-        // Membership would start with Mono's default provider. It gets the providers of the tests'
-        // App.config here, the way its own start reads them from Web.config; the application's path
-        // lets forms authentication read its defaults during a request.
-        static Web()
-        {
-            AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            AppDomain.CurrentDomain.SetData(".appVPath", "/");
-            MembershipSection seccion = (MembershipSection)ConfigurationManager.GetSection("system.web/membership");
-            MembershipProviderCollection proveedores = new MembershipProviderCollection();
-            ProvidersHelper.InstantiateProviders(seccion.Providers, proveedores, typeof(MembershipProvider));
-            FieldInfo sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object propio = sistema.GetValue(null);
-            Membership.Provider.GetType();
-            sistema.SetValue(null, propio);
-            typeof(Membership).GetField("providers", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, proveedores);
-            typeof(Membership).GetField("provider", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, proveedores[seccion.DefaultProvider]);
-        }
-
         public static T Preparar<T>(T controller, string usuario = null, params string[] roles) where T : Controller
         {
             HttpContext contexto = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));

@@ -346,7 +346,7 @@ namespace WelraLia.Controllers
             CursoService cursoService = new CursoService();
 
             List<HorarioCurso> horario = cursoService.GetHorarios(id);
-            return Json(horario.Select(h => new { h.codHorarioCurso, h.codCurso, h.diaCursado, h.horaInicio, h.horaFin }), JsonRequestBehavior.AllowGet);
+            return Json(horario, JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
@@ -379,7 +379,7 @@ namespace WelraLia.Controllers
             }
             else
             {
-                return View("Error", (object)"El código del curso que desea eliminar no existe.");
+                return View("Error", "El código del curso que desea eliminar no existe.");
             }
 
         }
@@ -562,7 +562,7 @@ namespace WelraLia.Controllers
             MaterialEstudio material = cursoService.GetMaterialById(id);
             arrayBytes = material.binario.ToArray();
             nombreFile = material.nombre;
-            int pos = nombreFile.LastIndexOfAny(new[] { '\\', '/' });
+            int pos = nombreFile.LastIndexOf("\\");
             nombreFile = nombreFile.Substring(pos + 1);
 
             return File(arrayBytes, "text", nombreFile);
