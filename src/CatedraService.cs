@@ -139,9 +139,9 @@ namespace WelraLia.Models
             detalleArchivoSalida = db.MaterialEstudioCatedras.Where<MaterialEstudioCatedra>(x => x.codCatedra == codCatedra).ToList();
             foreach (var a in detalleArchivoSalida)
             {
-                // Keeps only the text after the last path separator, e.g. "C:\docs\a.pdf" becomes
-                // "a.pdf". With no separator the index is -1 and the whole name is kept.
-                int largoInput = a.nombre.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+                // Keeps only the text after the last backslash or slash, e.g. "C:\docs\a.pdf" becomes
+                // "a.pdf". With neither the index is -1 and the whole name is kept.
+                int largoInput = a.nombre.LastIndexOfAny(new[] { '\\', '/' });
                 a.nombre = a.nombre.Substring(largoInput + 1);
             }
             return detalleArchivoSalida;

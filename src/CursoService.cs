@@ -273,7 +273,7 @@ namespace WelraLia.Models
                 // Drops any path before the last backslash or slash, e.g. "C:\docs\a.pdf" becomes "a.pdf";
                 // with neither, LastIndexOfAny gives -1 and the name is kept whole. Entities are
                 // tracked, so a later SubmitChanges would store the shortened name.
-                int puntoBarra = item.nombre.LastIndexOf("\\");
+                int puntoBarra = item.nombre.LastIndexOfAny(new[] { '\\', '/' });
                 item.nombre = item.nombre.Substring(puntoBarra + 1);
             }
             

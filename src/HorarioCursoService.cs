@@ -53,7 +53,7 @@ namespace WelraLia.Models
             try
             {
                 HorarioCurso HorarioCurso = this.GetById((int)horarioCurso.codHorarioCurso);
-                HorarioCurso.diaCursado = horarioCurso.diaCursado;
+                HorarioCurso.diaCursado = new[] { "Domingo", "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado" }[int.Parse(horarioCurso.diaCursado) - 1];
                 HorarioCurso.horaInicio = horarioCurso.horaInicio;
                 HorarioCurso.horaFin = horarioCurso.horaFin;
                 HorarioCurso.codCurso = horarioCurso.codCurso;

@@ -286,7 +286,7 @@ namespace WelraLia.Controllers
             MaterialEstudioCatedra archivo = cserv.GetMaterialById(id);
             binario = archivo.binario.ToArray();
             url = archivo.nombre;
-            int index = url.LastIndexOf(Path.DirectorySeparatorChar);
+            int index = url.LastIndexOfAny(new[] { '\\', '/' });
             url = url.Substring(index + 1);
             return File(binario, "text", url);
         }

@@ -346,7 +346,7 @@ namespace WelraLia.Controllers
             CursoService cursoService = new CursoService();
 
             List<HorarioCurso> horario = cursoService.GetHorarios(id);
-            return Json(horario, JsonRequestBehavior.AllowGet);
+            return Json(horario.Select(h => new { h.codHorarioCurso, h.codCurso, h.diaCursado, h.horaInicio, h.horaFin }), JsonRequestBehavior.AllowGet);
         }
 
         [HttpPost]
@@ -379,7 +379,7 @@ namespace WelraLia.Controllers
             }
             else
             {
-                return View("Error", "El código del curso que desea eliminar no existe.");
+                return View("Error", (object)"El código del curso que desea eliminar no existe.");
             }
 
         }
@@ -521,7 +521,6 @@ namespace WelraLia.Controllers
                 }
 
                 // Returns message that successfully uploaded  
-                Response.ContentType = "text/plain";
                 Response.Write("File(s) uploaded successfully!");
             } catch(Exception exc) {
                 throw new Exception(exc.Message, exc);
@@ -562,7 +561,7 @@ namespace WelraLia.Controllers
             MaterialEstudio material = cursoService.GetMaterialById(id);
             arrayBytes = material.binario.ToArray();
             nombreFile = material.nombre;
-            int pos = nombreFile.LastIndexOf("\\");
+            int pos = nombreFile.LastIndexOfAny(new[] { '\\', '/' });
             nombreFile = nombreFile.Substring(pos + 1);
 
             return File(arrayBytes, "text", nombreFile);
