@@ -14,7 +14,7 @@ namespace WelraLia.Tests
         private static ActionResult IniciarSesion(string usuario, string rol, string contraseña)
         {
             AccountController controller = Web.Preparar(new AccountController());
-            LogOnModel modelo = Web.Enlazar<LogOnModel>(controller, "UserName=" + usuario, "Rol=" + rol, "Password=" + contraseña);
+            LogOnModel modelo = Web.Enlazar<LogOnModel>(controller, "model", "UserName=" + usuario, "Rol=" + rol, "Password=" + contraseña);
             return controller.LogOn(modelo, null);
         }
 
@@ -115,27 +115,27 @@ namespace WelraLia.Tests
         public void RegisterYChangePasswordDeUnaCuentaDelSitio()
         {
             AccountController controller = Web.Preparar(new AccountController());
-            RegisterModel corta = Web.Enlazar<RegisterModel>(controller, "UserName=lucia", "Email=lucia@example.com", "Password=abc", "ConfirmPassword=abc");
+            RegisterModel corta = Web.Enlazar<RegisterModel>(controller, "model", "UserName=lucia", "Email=lucia@example.com", "Password=abc", "ConfirmPassword=abc");
             Assert.IsType<ViewResult>(controller.Register(corta));
             Assert.True(controller.ModelState.ContainsKey("Password"));
 
             controller = Web.Preparar(new AccountController());
-            RegisterModel distinta = Web.Enlazar<RegisterModel>(controller, "UserName=lucia", "Email=lucia@example.com", "Password=bailar123", "ConfirmPassword=bailar124");
+            RegisterModel distinta = Web.Enlazar<RegisterModel>(controller, "model", "UserName=lucia", "Email=lucia@example.com", "Password=bailar123", "ConfirmPassword=bailar124");
             Assert.IsType<ViewResult>(controller.Register(distinta));
             Assert.Contains("do not match", controller.ModelState[""].Errors[0].ErrorMessage);
 
             controller = Web.Preparar(new AccountController());
-            RegisterModel buena = Web.Enlazar<RegisterModel>(controller, "UserName=lucia", "Email=lucia@example.com", "Password=bailar123", "ConfirmPassword=bailar123");
+            RegisterModel buena = Web.Enlazar<RegisterModel>(controller, "model", "UserName=lucia", "Email=lucia@example.com", "Password=bailar123", "ConfirmPassword=bailar123");
             Assert.Equal("Home", ((RedirectToRouteResult)controller.Register(buena)).RouteValues["controller"]);
             Assert.Equal("lucia", FormsAuthentication.Decrypt(CookieDeSesion().Value).Name);
 
             controller = Web.Preparar(new AccountController(), "lucia");
-            ChangePasswordModel mala = Web.Enlazar<ChangePasswordModel>(controller, "OldPassword=otra1234", "NewPassword=tango2026", "ConfirmPassword=tango2026");
+            ChangePasswordModel mala = Web.Enlazar<ChangePasswordModel>(controller, "model", "OldPassword=otra1234", "NewPassword=tango2026", "ConfirmPassword=tango2026");
             Assert.IsType<ViewResult>(controller.ChangePassword(mala));
             Assert.False(controller.ModelState.IsValid);
 
             controller = Web.Preparar(new AccountController(), "lucia");
-            ChangePasswordModel buenaClave = Web.Enlazar<ChangePasswordModel>(controller, "OldPassword=bailar123", "NewPassword=tango2026", "ConfirmPassword=tango2026");
+            ChangePasswordModel buenaClave = Web.Enlazar<ChangePasswordModel>(controller, "model", "OldPassword=bailar123", "NewPassword=tango2026", "ConfirmPassword=tango2026");
             Assert.Equal("ChangePasswordSuccess", ((RedirectToRouteResult)controller.ChangePassword(buenaClave)).RouteValues["action"]);
             Assert.True(new AccountMembershipService().ValidateUser("lucia", "tango2026"));
         }

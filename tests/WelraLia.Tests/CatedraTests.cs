@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Collections.Specialized;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -19,20 +17,6 @@ namespace WelraLia.Tests
         private static object Propiedad(object objeto, string nombre)
         {
             return objeto.GetType().GetProperty(nombre).GetValue(objeto, null);
-        }
-
-        /// <summary>Binds the posted form fields as MVC's model binder does (validation into ModelState).</summary>
-        private static T Enlazar<T>(Controller controller, string parametro, NameValueCollection formulario)
-        {
-            ModelBindingContext contexto = new ModelBindingContext
-            {
-                ModelName = parametro,
-                FallbackToEmptyPrefix = true,
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(T)),
-                ModelState = controller.ModelState,
-                ValueProvider = new NameValueCollectionValueProvider(formulario, CultureInfo.InvariantCulture)
-            };
-            return (T)new DefaultModelBinder().BindModel(controller.ControllerContext, contexto);
         }
 
         private void CatedraConCursosYHorarios()
@@ -67,10 +51,9 @@ namespace WelraLia.Tests
         public void CreateGuardaCatedraYCoreografiasYMuestraConfirmation()
         {
             CatedraController c = Web.Preparar(new CatedraController());
-            NameValueCollection formulario = new NameValueCollection { { "denominacion", "Milonga" }, { "codDisciplina", "1" }, { "idTipoCatedra", "2" },
-                { "coreos[0].nombre", "La Cumparsita" }, { "coreos[1].nombre", "Milonga de mis amores" } };
+            string[] formulario = { "denominacion=Milonga", "codDisciplina=1", "idTipoCatedra=2", "coreos[0].nombre=La Cumparsita", "coreos[1].nombre=Milonga de mis amores" };
 
-            ViewResult r = (ViewResult)c.Create(Enlazar<CatedraModel>(c, "catedraReg", formulario), Enlazar<List<Coreografia>>(c, "coreos", formulario));
+            ViewResult r = (ViewResult)c.Create(Web.Enlazar<CatedraModel>(c, "catedraReg", formulario), Web.Enlazar<List<Coreografia>>(c, "coreos", formulario));
 
             Assert.Equal("Confirmation", r.ViewName);
             int cod = ((Catedra)r.Model).codCatedra;
@@ -82,9 +65,7 @@ namespace WelraLia.Tests
         public void CreateSinDenominacionVuelveAlFormularioConSuMensaje()
         {
             CatedraController c = Web.Preparar(new CatedraController());
-            NameValueCollection formulario = new NameValueCollection { { "denominacion", "" }, { "codDisciplina", "1" }, { "idTipoCatedra", "1" } };
-
-            ViewResult r = (ViewResult)c.Create(Enlazar<CatedraModel>(c, "catedraReg", formulario), null);
+            ViewResult r = (ViewResult)c.Create(Web.Enlazar<CatedraModel>(c, "catedraReg", "denominacion=", "codDisciplina=1", "idTipoCatedra=1"), null);
 
             Assert.Equal("", r.ViewName);
             Assert.IsType<CatedraModel>(r.Model);
@@ -191,87 +172,19 @@ namespace WelraLia.Tests
         public void UploadFilesGuardaCadaArchivoYDownloadFileLoDevuelveConSuNombre()
         {
             CatedraConCursosYHorarios();
-            Contexto contexto = new Contexto(Carpeta, new Archivo("programa.txt", "Unidad 1"), new Archivo("coreo.pdf", "%PDF-1.4"));
-            Web.Preparar(new CatedraController(), contexto).UploadFiles(1);
-            CatedraController c = Web.Preparar(new CatedraController(), contexto);
+            CatedraController c = Web.PrepararConArchivos(new CatedraController(), Carpeta, "programa.txt=Unidad 1", "coreo.pdf=%PDF-1.4");
+            c.UploadFiles(1);
 
-            Assert.Null(((ViewResult)c.UploadFiles()).Model);
+            Assert.Null(((ViewResult)Web.Preparar(new CatedraController(), c.HttpContext).UploadFiles()).Model);
 
             Assert.True(File.Exists(Path.Combine(Carpeta, "App_Data", "uploads", "coreo.pdf")));
             Assert.Equal(2L, Valor("select count(*) from MaterialEstudioCatedra where codCatedra = 1"));
             c.DetailsArchivos(1);
-            List<MaterialEstudioCatedra> archivos = (List<MaterialEstudioCatedra>)contexto.Session["archivos"];
+            List<MaterialEstudioCatedra> archivos = (List<MaterialEstudioCatedra>)c.Session["archivos"];
             Assert.Equal(new[] { "programa.txt", "coreo.pdf" }, archivos.Select(x => x.nombre));
             FileContentResult descarga = c.DownloadFile(archivos[1].idMaterialCatedra);
             Assert.Equal("coreo.pdf", descarga.FileDownloadName);
             Assert.Equal("%PDF-1.4", Encoding.UTF8.GetString(descarga.FileContents));
-        }
-
-        private class Archivo : HttpPostedFileBase
-        {
-            private readonly string nombre;
-            private readonly byte[] datos;
-            public Archivo(string nombre, string contenido) { this.nombre = nombre; datos = Encoding.UTF8.GetBytes(contenido); }
-            public override string FileName { get { return nombre; } }
-            public override int ContentLength { get { return datos.Length; } }
-            public override void SaveAs(string filename) { File.WriteAllBytes(filename, datos); }
-        }
-
-        private class Archivos : HttpFileCollectionBase
-        {
-            private readonly Archivo[] archivos;
-            public Archivos(Archivo[] archivos) { this.archivos = archivos; }
-            public override int Count { get { return archivos.Length; } }
-            public override IEnumerator GetEnumerator() { return archivos.Select((x, i) => "archivo" + i).GetEnumerator(); }
-            public override HttpPostedFileBase this[string name] { get { return archivos[int.Parse(name.Substring(7))]; } }
-        }
-
-        private class Pedido : HttpRequestBase
-        {
-            private readonly Archivos archivos;
-            public Pedido(Archivos archivos) { this.archivos = archivos; }
-            public override HttpFileCollectionBase Files { get { return archivos; } }
-        }
-
-        private class Respuesta : HttpResponseBase
-        {
-            public override void Write(string s) { }
-        }
-
-        private class Servidor : HttpServerUtilityBase
-        {
-            private readonly string raiz;
-            public Servidor(string raiz) { this.raiz = raiz; }
-            public override string MapPath(string path) { return Path.Combine(raiz, path.Substring(2)); }
-        }
-
-        private class Sesion : HttpSessionStateBase
-        {
-            private readonly Dictionary<string, object> valores = new Dictionary<string, object>();
-            public override object this[string name]
-            {
-                get { object v; return valores.TryGetValue(name, out v) ? v : null; }
-                set { valores[name] = value; }
-            }
-        }
-
-        /// <summary>A request carrying uploaded files, with session, response and MapPath under the test's folder.</summary>
-        private class Contexto : HttpContextBase
-        {
-            private readonly Pedido pedido;
-            private readonly Respuesta respuesta = new Respuesta();
-            private readonly Servidor servidor;
-            private readonly Sesion sesion = new Sesion();
-            public Contexto(string raiz, params Archivo[] archivos)
-            {
-                Directory.CreateDirectory(Path.Combine(raiz, "App_Data", "uploads"));
-                pedido = new Pedido(new Archivos(archivos));
-                servidor = new Servidor(raiz);
-            }
-            public override HttpRequestBase Request { get { return pedido; } }
-            public override HttpResponseBase Response { get { return respuesta; } }
-            public override HttpServerUtilityBase Server { get { return servidor; } }
-            public override HttpSessionStateBase Session { get { return sesion; } }
         }
     }
 }

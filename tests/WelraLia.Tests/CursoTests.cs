@@ -178,9 +178,7 @@ namespace WelraLia.Tests
         public void SubirListarYDescargarMaterial()
         {
             Cursos();
-            Web.Preparar(new CursoController(), "jbocca");
-            CursoController c = Web.Preparar(new CursoController(), new Contexto(HttpContext.Current, Carpeta,
-                new Subido("apunte.txt", "Ocho y caminata")));
+            CursoController c = Web.PrepararConArchivos(new CursoController(), Carpeta, "apunte.txt=Ocho y caminata");
             c.UploadFiles(1);
 
             c.UploadFiles();
@@ -192,57 +190,6 @@ namespace WelraLia.Tests
             FileContentResult bajada = new CursoController().DownloadFile(material.idMaterial);
             Assert.Equal("apunte.txt", bajada.FileDownloadName);
             Assert.Equal("Ocho y caminata", System.Text.Encoding.UTF8.GetString(bajada.FileContents));
-        }
-
-        // A request carrying uploaded files, with MapPath pointing into the test's folder.
-        private class Contexto : HttpContextWrapper
-        {
-            private readonly HttpRequestBase pedido;
-            private readonly HttpServerUtilityBase servidor;
-            public Contexto(HttpContext contexto, string carpeta, params Subido[] archivos) : base(contexto)
-            {
-                pedido = new Pedido(contexto.Request, new Archivos(archivos));
-                servidor = new Servidor(carpeta);
-            }
-            public override HttpRequestBase Request { get { return pedido; } }
-            public override HttpServerUtilityBase Server { get { return servidor; } }
-        }
-
-        private class Pedido : HttpRequestWrapper
-        {
-            private readonly HttpFileCollectionBase archivos;
-            public Pedido(HttpRequest pedido, HttpFileCollectionBase archivos) : base(pedido) { this.archivos = archivos; }
-            public override HttpFileCollectionBase Files { get { return archivos; } }
-        }
-
-        private class Archivos : HttpFileCollectionBase
-        {
-            private readonly Subido[] archivos;
-            public Archivos(Subido[] archivos) { this.archivos = archivos; }
-            public override int Count { get { return archivos.Length; } }
-            public override IEnumerator GetEnumerator() { return archivos.Select((a, i) => "archivo" + i).GetEnumerator(); }
-            public override HttpPostedFileBase this[string name] { get { return archivos[int.Parse(name.Substring(7))]; } }
-        }
-
-        private class Subido : HttpPostedFileBase
-        {
-            private readonly string nombre;
-            private readonly string contenido;
-            public Subido(string nombre, string contenido) { this.nombre = nombre; this.contenido = contenido; }
-            public override string FileName { get { return nombre; } }
-            public override void SaveAs(string filename) { File.WriteAllText(filename, contenido); }
-        }
-
-        private class Servidor : HttpServerUtilityBase
-        {
-            private readonly string carpeta;
-            public Servidor(string carpeta) { this.carpeta = carpeta; }
-            public override string MapPath(string path)
-            {
-                string ruta = Path.Combine(carpeta, path.Substring(2));
-                Directory.CreateDirectory(Path.GetDirectoryName(ruta));
-                return ruta;
-            }
         }
     }
 }
