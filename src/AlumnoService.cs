@@ -32,9 +32,9 @@ namespace WelraLia.Models
                  where a1.codTipoDocumento = p2.codTipoDocumento and a1.nroDocumento = p2.nroDocumento and a1.idEstado = 1").ToList();
                  
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return alumnos;
         }
@@ -78,8 +78,8 @@ namespace WelraLia.Models
 
         #region Metodos para Guardar, Editar y Eliminar alumnos
 
-        //Metodo para crear un alumno
-        public void Create(AlumnoPersonaModel nuevoAlumno)
+        //Metodo para crear un alumno; devuelve la contraseña inicial de su usuario
+        public string Create(AlumnoPersonaModel nuevoAlumno)
         {
             Domicilio domicilio = new Domicilio();
             domicilio.calle = nuevoAlumno.calle;
@@ -90,11 +90,12 @@ namespace WelraLia.Models
             db.Domicilios.InsertOnSubmit(domicilio);
 
             string nombreUsuario = generarUsuario(nuevoAlumno.nombre, nuevoAlumno.apellido);
+            string contraseña = MembershipService.GenerarContraseña();
 
             Usuario nuevoUsuario = new Usuario
             {
                 nombreUsuario = nombreUsuario,
-                contraseña = nuevoAlumno.nroDocumento.ToString()
+                contraseña = MembershipService.HashContraseña(contraseña)
             };
             db.Usuarios.InsertOnSubmit(nuevoUsuario);
             db.SubmitChanges();
@@ -129,7 +130,7 @@ namespace WelraLia.Models
             Persona personaEditar = new Persona();
             personaEditar = GetPersonaByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
 
-            int codDom = GetUltimoDomicilio().codDomicilio;
+            int codDom = domicilio.codDomicilio;
             personaEditar.codDomicilio = codDom;
             db.SubmitChanges();
 
@@ -179,6 +180,7 @@ namespace WelraLia.Models
                 db.Telefonos.InsertOnSubmit(nuevoTelefonoCelular);
             }
             db.SubmitChanges();
+            return contraseña;
         }
 
         //Metodo para editar a un alumno
@@ -441,10 +443,10 @@ namespace WelraLia.Models
 
         #region Validacion
 
-        // Metodo que retorna TRUE si el alumno existe en la BD y ademas se encuentra activo
-        public bool existAlumno(int nroDocumento)
+        // Metodo que retorna TRUE si el alumno (tipo y nro de documento) existe en la BD y ademas se encuentra activo
+        public bool existAlumno(int tipoDocumento, int nroDocumento)
         {
-            var aluAux = db.Alumno.Where(p => p.nroDocumento == nroDocumento).Where(p => p.idEstado == 1);
+            var aluAux = db.Alumno.Where(p => p.codTipoDocumento == tipoDocumento && p.nroDocumento == nroDocumento).Where(p => p.idEstado == 1);
             if (aluAux.Count() > 0)
             {
                 return true;
@@ -458,7 +460,7 @@ namespace WelraLia.Models
             int exist = 0;
             if (personaService.existPersona(tipoDocumento, nroDocumento))
             {
-                if (existAlumno(nroDocumento))
+                if (existAlumno(tipoDocumento, nroDocumento))
                 {
                     exist = 1;
                 }
@@ -554,8 +556,8 @@ namespace WelraLia.Models
             Persona personaEditar = new Persona();
             personaEditar = GetPersonaByNroDocYTipoDoc(persona.nroDocumento, persona.codTipoDocumento);
 
-            //codDom va a ser el ultimo domicilio agregado
-            int codDom = GetUltimoDomicilio().codDomicilio;
+            //codDom es el domicilio que se acaba de agregar
+            int codDom = domicilio.codDomicilio;
             personaEditar.codDomicilio = codDom;
             db.SubmitChanges();
         }

@@ -15,8 +15,8 @@ namespace WelraLia.Models
         }
 
         /// <summary>
-        /// On any query failure the error is swallowed and an empty list is returned, the same as
-        /// for a locality with no neighbourhoods.
+        /// A query failure reaches the caller; an empty list means a locality with no
+        /// neighbourhoods.
         /// </summary>
         public List<BarrioModel> GetBarriosPorLocalidad(int id)
         {
@@ -30,9 +30,9 @@ namespace WelraLia.Models
                 // {0} is passed to ExecuteQuery as a SQL parameter, not pasted into the text.
                 barrioDestino = db.ExecuteQuery<BarrioModel>(sql, id).ToList();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
 
             return barrioDestino;

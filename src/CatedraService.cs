@@ -19,7 +19,7 @@ namespace WelraLia.Models
         }
 
         /// <summary>
-        /// Errors are swallowed, so callers cannot tell whether the insert happened.
+        /// Errors reach the caller, so a failed insert is not taken for a created chair.
         /// </summary>
         public void Create(Catedra catedra)
         {
@@ -30,9 +30,9 @@ namespace WelraLia.Models
                 db.Catedra.InsertOnSubmit(catedra);
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
         }
 
@@ -40,8 +40,8 @@ namespace WelraLia.Models
         {
             try
             {
-                // An unknown id makes catedraEdit null; the resulting exception is swallowed and
-                // nothing is saved.
+                // An unknown id makes catedraEdit null; the resulting exception reaches the caller
+                // and nothing is saved.
                 Catedra catedraEdit = this.GetById(idCatedra);
                 catedraEdit.denominacion = denominacion;
                 catedraEdit.codDisciplina = disciplina;
@@ -59,9 +59,9 @@ namespace WelraLia.Models
 
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
         }
 
@@ -77,9 +77,9 @@ namespace WelraLia.Models
                 catedraEdit.idEstado = 2;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
         }
 
@@ -171,9 +171,9 @@ namespace WelraLia.Models
                 // defaults.
                 catedrasDestino = db.ExecuteQuery<CatedraModel>(sql, id).ToList();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
 
             return catedrasDestino;
@@ -264,17 +264,17 @@ namespace WelraLia.Models
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
 
             return catedrasDestino;
         }
 
         /// <summary>
-        /// Matches a substring with LIKE, so "Tango" also finds "Tango II". With zero or several
-        /// matches Single throws and null is returned.
+        /// Matches the whole name with LIKE (no wildcards added, so "Tango" does not find "Tango
+        /// II"). With no match Single throws and null is returned.
         /// </summary>
         public Catedra GetIdenticalCatedra(string catedra, int? disciplina)
         {
@@ -283,7 +283,7 @@ namespace WelraLia.Models
             {
                 catedraEncontrada = db.ExecuteQuery<Catedra>(@"select c1.codCatedra, c1.denominacion, c1.codDisciplina, c1.idTipoCatedra 
                            from Catedra as c1
-                           where c1.denominacion like {0} and c1.idEstado != 2 and c1.codDisciplina = {1}", "%" + catedra + "%", disciplina).Single<Catedra>();
+                           where c1.denominacion like {0} and c1.idEstado != 2 and c1.codDisciplina = {1}", catedra, disciplina).Single<Catedra>();
             }
             catch (Exception ex)
             {

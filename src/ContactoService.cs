@@ -23,8 +23,8 @@ namespace WelraLia.Models
             
         }
         /// <summary>
-        /// Does nothing when no network interface is up, and any failure while building or sending
-        /// is caught and dropped, so callers never learn whether the mail went out.
+        /// Does nothing when no network interface is up; a failure while building or sending reaches
+        /// the caller, so it learns that the mail did not go out.
         /// </summary>
         public void enviarEmail(string nombre, string apellido, string mensaje, string mailContacto)
         {
@@ -60,6 +60,7 @@ namespace WelraLia.Models
                     m.Body = strBody;
                     // Disposing the message also disposes the alternate view added to it, so
                     // reading its ContentType afterwards relies on that object still answering.
+                    using(smtp)
                     using(m)
                     {
                         m.AlternateViews.Add(alternate);
@@ -84,9 +85,9 @@ namespace WelraLia.Models
                     alternate.Dispose();
                    
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    e.Message.ToString();
+                    throw;
                 }
             }
                       

@@ -11,6 +11,7 @@ namespace WelraLia.Models
     public class CuotaService
     {
         WelraLiaDataContext db;
+        PagoCuota pagoRegistrado; // el pago que registroPagoCuota guardó con este servicio
 
         public CuotaService()
         {
@@ -82,8 +83,8 @@ namespace WelraLia.Models
         }
 
         /// <summary>
-        /// Inserts the payment first so it gets a database id, then links the fee to it; the two
-        /// saves are separate, so a failure after the first leaves a payment with no fee.
+        /// Inserts the payment and links the fee to it in one save, so a failure leaves neither, and
+        /// the error reaches the caller.
         /// </summary>
         public void registroPagoCuota(int nroCuota, int idAlumno, int año)
         {
@@ -92,16 +93,15 @@ namespace WelraLia.Models
                 PagoCuota pagocuota = new PagoCuota();
                 pagocuota.fechaPagoFinal = DateTime.Today;
                 db.PagoCuotas.InsertOnSubmit(pagocuota);
-                db.SubmitChanges();
                 CuotaAlumno cuota = db.CuotaAlumnos.Where(x => x.idAlumno == idAlumno && x.nroCuota == nroCuota && x.año == año).Single();
-                // Takes the highest payment id as the one just inserted, which holds only while no
-                // other payment is saved in between.
-                cuota.idPagoCuota = ultimoPago();
+                // The fee takes the id of this payment when it is saved, not the highest one.
+                cuota.PagoCuota = pagocuota;
                 db.SubmitChanges();
+                pagoRegistrado = pagocuota;
             }
-            catch(Exception e)
+            catch(Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
 
@@ -115,7 +115,7 @@ namespace WelraLia.Models
 
         /// <summary>
         /// Any type other than "Disciplina" is stored as a group detail. Both kinds link to the
-        /// latest payment id, so this must run after registroPagoCuota.
+        /// payment registered by this service, so this must run after registroPagoCuota.
         /// </summary>
         public void registroDetallePagoCuota(DetalleCuota detalle)
         {
@@ -125,7 +125,7 @@ namespace WelraLia.Models
                 {
                     DetallePagoCuotaDisciplina detallepagocuotadisciplina = new DetallePagoCuotaDisciplina();
                     detallepagocuotadisciplina.fecha = DateTime.Today;
-                    detallepagocuotadisciplina.idPagoCuota = ultimoPago();
+                    detallepagocuotadisciplina.idPagoCuota = pagoRegistrado.idPagoCuota;
                     detallepagocuotadisciplina.idDetalleCuotaDisciplina = detalle.idDetalle;
                     db.DetallePagoCuotaDisciplinas.InsertOnSubmit(detallepagocuotadisciplina);
                     db.SubmitChanges();
@@ -134,15 +134,15 @@ namespace WelraLia.Models
                 {
                     DetallePagoCuotaGrupo detallepagocuotagrupo = new DetallePagoCuotaGrupo();
                     detallepagocuotagrupo.fecha = DateTime.Today;
-                    detallepagocuotagrupo.idPagoCuota = ultimoPago();
+                    detallepagocuotagrupo.idPagoCuota = pagoRegistrado.idPagoCuota;
                     detallepagocuotagrupo.idDetalleCuotaGrupo = detalle.idDetalle;
                     db.DetallePagoCuotaGrupos.InsertOnSubmit(detallepagocuotagrupo);
                     db.SubmitChanges();
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
     }

@@ -24,7 +24,7 @@ namespace WelraLia.Models
 
         /// <summary>
         /// The course is saved first, then every study material of its chair is copied onto it.
-        /// Errors are swallowed, so the course can remain with only part of its materials.
+        /// Errors reach the caller, which learns that the course or some of its materials were not saved.
         /// </summary>
         public void Create(Curso curso)
         {
@@ -38,9 +38,8 @@ namespace WelraLia.Models
                 foreach (MaterialEstudioCatedra item in materialcatedra)
                 {
                     x = new MaterialEstudio();
-                    // The highest course code is taken as the new course; curso.codCurso already
-                    // holds the assigned key after SubmitChanges.
-                    x.codCurso = GetUltimoCurso().codCurso;
+                    // curso.codCurso holds the key assigned to this course by SubmitChanges.
+                    x.codCurso = curso.codCurso;
                     x.nombre = item.nombre;
                     x.extension = item.extension;
                     x.binario = item.binario;
@@ -48,9 +47,9 @@ namespace WelraLia.Models
                     db.SubmitChanges();
                 }
             }
-            catch(Exception e)
+            catch(Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
         #endregion
@@ -61,16 +60,16 @@ namespace WelraLia.Models
         {
             try
             {
-                // An unknown id makes _curso null; the resulting exception is swallowed and
+                // An unknown id makes _curso null; the resulting exception reaches the caller and
                 // nothing is saved.
                 Curso _curso = GetById(curso.codCurso);
                 _curso.cupo = curso.cupo;
                 _curso.año = curso.año;
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
 
@@ -87,9 +86,9 @@ namespace WelraLia.Models
                 _curso.idProfesor = profesor;
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
         #endregion
@@ -106,9 +105,9 @@ namespace WelraLia.Models
                 _curso.idEstado = 2;
                 db.SubmitChanges();
             }
-            catch(Exception e)
+            catch(Exception)
             {
-                e.Message.ToString();
+                throw;
             }
         }
         #endregion
@@ -142,7 +141,7 @@ namespace WelraLia.Models
             {
                  idprofesor = db.ExecuteQuery<int>("SELECT p2.idProfesor " +
                 "FROM Profesor as p2 " +
-                "WHERE p2.nroDocumento = (SELECT p1.nroDocumento FROM Persona as p1 WHERE p1.nombreUsuario like {0})", user)
+                "WHERE p2.nroDocumento = (SELECT p1.nroDocumento FROM Persona as p1 WHERE p1.nombreUsuario = {0})", user)
                 .Single();
             }
             catch(Exception e)
@@ -376,7 +375,7 @@ namespace WelraLia.Models
             {
                 idprofesor = db.ExecuteQuery<int>("SELECT p2.idProfesor " +
                 "FROM Profesor as p2 " +
-                "WHERE p2.nroDocumento = (SELECT p1.nroDocumento FROM Persona as p1 WHERE p1.nombreUsuario like {0})", user)
+                "WHERE p2.nroDocumento = (SELECT p1.nroDocumento FROM Persona as p1 WHERE p1.nombreUsuario = {0})", user)
                 .Single();
             }
             catch (Exception e)

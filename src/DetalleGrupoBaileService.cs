@@ -163,9 +163,9 @@ namespace WelraLia.Models
                            where g1.idGrupoBaile = d1.idGrupoBaile and g1.nombre like {0} and d1.idEstado = 3 and d1.año = " + DateTime.Now.Year, "%" + name + "%").ToList();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
             return filter;
         }
@@ -180,7 +180,7 @@ namespace WelraLia.Models
             {
                 clase = db.ExecuteQuery<GrupoBaile>(@"select g1.idGrupoBaile, g1.nombre, g1.descripcion 
                            from GrupoBaile as g1
-                           where g1.nombre like {0} and g1.idEstado != 2", "%" + grupo + "%")
+                           where g1.nombre like {0} and g1.idEstado != 2", grupo)
                                       .Single();
             }
             catch (Exception ex)
@@ -249,10 +249,9 @@ namespace WelraLia.Models
                            from HorarioGrupo as h1
                            where h1.idGrupoBaile = " + id + @" and h1.idEstado != 2 and h1.año = " + año).ToList();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
-                horario = null;
+                throw;
             };
             return horario;
         }

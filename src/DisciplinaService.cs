@@ -8,8 +8,8 @@ using System.Web.Mvc;
 namespace WelraLia.Models
 {
     /// <summary>
-    /// Discipline states match the dance groups: 1 active, 2 deleted, 3 suspended. Errors are
-    /// swallowed, so callers get no sign that a save failed.
+    /// Discipline states match the dance groups: 1 active, 2 deleted, 3 suspended. Errors reach
+    /// the caller, so a failed save is not taken for a done one.
     /// </summary>
     public class DisciplinaService
     {
@@ -32,9 +32,9 @@ namespace WelraLia.Models
                 db.Disciplina.InsertOnSubmit(disciplina);
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
         // ========================================================================================
@@ -59,9 +59,9 @@ namespace WelraLia.Models
                 
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
             // ========================================================================================
@@ -75,9 +75,9 @@ namespace WelraLia.Models
                 catedraEditar.idEstado = 3;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
 
@@ -102,9 +102,9 @@ namespace WelraLia.Models
                 modificarDisciplina.idEstado = 2;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
             }
 
@@ -154,9 +154,9 @@ namespace WelraLia.Models
                            where d1.nombre like {0} and d1.idEstado = 3", "%" + name + "%").ToList();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
             return filter;
         }
@@ -212,9 +212,9 @@ namespace WelraLia.Models
                 cursoEditar.idEstado = 3;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
 
@@ -241,9 +241,9 @@ namespace WelraLia.Models
                     db.SubmitChanges();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
 
@@ -267,9 +267,9 @@ namespace WelraLia.Models
                 cursoEditar.idEstado = 1;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
         public void SuspenderHorarios(HorarioCurso horarioCurso)
@@ -280,9 +280,9 @@ namespace WelraLia.Models
                 horario.idEstado = 3;
                 db.SubmitChanges();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             };
         }
         public HorarioCurso GetHorarioByCurso(int? id)

@@ -39,9 +39,9 @@ namespace WelraLia.Models
                 db.HorarioCurso.InsertOnSubmit(HorarioCurso);
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                throw;
             }
         }
 
@@ -59,9 +59,9 @@ namespace WelraLia.Models
                 HorarioCurso.codCurso = horarioCurso.codCurso;
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                throw;
             }
         }
 
@@ -76,9 +76,9 @@ namespace WelraLia.Models
                 HorarioCurso.idEstado = 2;
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                throw;
             }
         }
 
@@ -100,10 +100,9 @@ namespace WelraLia.Models
             {
                 HorariosCurso = db.HorarioCurso.Where(x => x.idEstado == 1).ToList();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
-                HorariosCurso = null;
+                throw;
             }
             return HorariosCurso;
         }

@@ -96,8 +96,9 @@ namespace WelraLia.Models
         ///
         public void ModificaEstadoHorario(int grupo, int año)
         {
-            HorarioGrupo Horario = this.GetByDetalle(grupo,año);
-            Horario.idEstado = 1;
+            // todos los horarios no eliminados del grupo en ese año, sean uno, varios o ninguno
+            foreach (HorarioGrupo Horario in db.HorarioGrupo.Where(x => x.idGrupoBaile == grupo && x.año == año && x.idEstado != 2))
+                Horario.idEstado = 1;
             db.SubmitChanges();
         }
 

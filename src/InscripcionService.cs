@@ -79,9 +79,10 @@ namespace WelraLia.Models
                 db.DetalleInscripcionCurso.InsertOnSubmit(inscripcionCurso);
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                db = new WelraLiaDataContext(); // sin el alta fallida pendiente, que haría fallar los siguientes guardados
+                throw;
             }
         }
 
@@ -96,9 +97,10 @@ namespace WelraLia.Models
                 db.DetalleInscripcionGrupo.InsertOnSubmit(inscripcionGrupo);
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                db = new WelraLiaDataContext(); // sin el alta fallida pendiente, que haría fallar los siguientes guardados
+                throw;
             }
         }
 
@@ -127,9 +129,10 @@ namespace WelraLia.Models
                 db.AlumnoXCurso.InsertOnSubmit(alumnoCurso);
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                db = new WelraLiaDataContext(); // sin el alta fallida pendiente, que haría fallar los siguientes guardados
+                throw;
             }
         }
 
@@ -144,9 +147,10 @@ namespace WelraLia.Models
                 db.AlumnoXGrupos.InsertOnSubmit(alumnoGrupo);
                 db.SubmitChanges();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message.ToString();
+                db = new WelraLiaDataContext(); // sin el alta fallida pendiente, que haría fallar los siguientes guardados
+                throw;
             }
         }
 

@@ -29,9 +29,9 @@ namespace WelraLia.Models
                    where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").ToList<ProfesorPersona>();
                 return profesores;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return profesores;
         }
@@ -125,9 +125,11 @@ namespace WelraLia.Models
         }
 
 
-        public void Create(ProfesorPersona nuevoProfesor)
+        // Devuelve la contraseña inicial del usuario creado, o null si la persona ya existia (no se crea usuario)
+        public string Create(ProfesorPersona nuevoProfesor)
         {
             int tipoDocumento = int.Parse(nuevoProfesor.codTipoDocumento.ToString());
+            string contraseña = null;
 
             if (!existPersona(nuevoProfesor.nroDocumento, tipoDocumento))
             {                //PREGUNTA SI EXISTE LA PERSONA (EXISTE EN PERSONAS-->BD)
@@ -142,7 +144,8 @@ namespace WelraLia.Models
                 string nUsuario = generarUsuario(nuevoProfesor.nombre, nuevoProfesor.apellido); //usuario automatico de la persona creada
                 Usuario user = new Usuario();
                 user.nombreUsuario = nUsuario;
-                user.contraseña = nuevoProfesor.nroDocumento.ToString(); //contraseña por defecto: DNI
+                contraseña = MembershipService.GenerarContraseña(); //contraseña inicial al azar, guardada con hash
+                user.contraseña = MembershipService.HashContraseña(contraseña);
                 db.Usuarios.InsertOnSubmit(user);
 
                 db.SubmitChanges();
@@ -177,7 +180,7 @@ namespace WelraLia.Models
 
                 Persona actualizarP = new Persona();
                 actualizarP = GetPersonaByNroDocYTipoDoc(nuevoProfesor.nroDocumento, nuevoProfesor.codTipoDocumento);
-                actualizarP.codDomicilio = GetUltimoDomicilio().codDomicilio;
+                actualizarP.codDomicilio = nuevoDomicilio.codDomicilio;
                 db.SubmitChanges();
 
 
@@ -215,6 +218,7 @@ namespace WelraLia.Models
                 db.Profesors.InsertOnSubmit(p);
                 db.SubmitChanges();
             }//fin del else
+            return contraseña;
         }
 
 
@@ -424,11 +428,11 @@ namespace WelraLia.Models
             return persona;
         }
 
-        // Funcion que devuelve True si existe algun profesor activo con ese nro de documento.
-        public Boolean existProfesor(int nroDocumento)
+        // Funcion que devuelve True si existe algun profesor activo con ese tipo y nro de documento.
+        public Boolean existProfesor(int tipoDocumento, int nroDocumento)
         {
             var profesores = from p in db.Profesors
-                             where p.nroDocumento == nroDocumento && p.idEstado == 1
+                             where p.codTipoDocumento == tipoDocumento && p.nroDocumento == nroDocumento && p.idEstado == 1
                              select p;
 
             if (profesores.Count() > 0)
@@ -446,7 +450,7 @@ namespace WelraLia.Models
             int rta = 0;
             if (personaService.existPersona(tipoDocumento, nroDocumento))
             {
-                if (existProfesor(nroDocumento))
+                if (existProfesor(tipoDocumento, nroDocumento))
                 {
                     rta = 1;
                 }

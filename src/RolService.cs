@@ -18,7 +18,7 @@ namespace WelraLia.Models
         {
 
             Rol rl = db.Rols.FirstOrDefault(x => x.idRol == idRol);
-            return rl.nombre.Trim();
+            return rl == null ? null : rl.nombre.Trim();
         }
         public Rol GetRolById(int idRol)
         {

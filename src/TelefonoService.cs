@@ -22,12 +22,12 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = " + nroDoc + " and t1.codTipoDocumento = " + tipoDoc).Single<Telefono>();
+               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
                 return telefono;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return telefono;
         }
@@ -39,12 +39,12 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = " + nroDoc + " and t1.codTipoDocumento = " + tipoDoc).Single<Telefono>();
+               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
                 return telefono;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return telefono;
         }
@@ -56,12 +56,12 @@ namespace WelraLia.Models
             {
                 telefonos = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                    from Telefono as t1, TipoTelefono as t2
-                   where t1.idTipo = t2.idTipo and t1.nroDocumento = " + nroDoc + " and t1.codTipoDocumento = " + tipoDoc).ToList<TelefonoModel>();
+                   where t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).ToList<TelefonoModel>();
                 return telefonos;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return telefonos;
         }
@@ -74,12 +74,12 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = " + nroDoc + "and t1.codTipoDocumento = " + tipoDoc).Single<TelefonoModel>();
+               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
                 return telefono;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return telefono;
         }
@@ -91,12 +91,12 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = " + nroDoc + "and t1.codTipoDocumento = " + tipoDoc).Single<TelefonoModel>();
+               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
                 return telefono;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                ex.Message.ToString();
+                throw;
             }
             return telefono;
         }

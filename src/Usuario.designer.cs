@@ -42,7 +42,7 @@ namespace WelraLia.Models
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_contraseña", DbType="Char(30)")]
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_contraseña", DbType="Char(48)")]
 		public string contraseña
 		{
 			get

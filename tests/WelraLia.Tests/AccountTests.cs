@@ -11,11 +11,11 @@ namespace WelraLia.Tests
 {
     public class AccountTests : BaseDeDatos
     {
-        private static ActionResult IniciarSesion(string usuario, string rol, string contraseña)
+        private static ActionResult IniciarSesion(string usuario, string rol, string contraseña, string returnUrl = null)
         {
             AccountController controller = Web.Preparar(new AccountController());
             LogOnModel modelo = Web.Enlazar<LogOnModel>(controller, "model", "UserName=" + usuario, "Rol=" + rol, "Password=" + contraseña);
-            return controller.LogOn(modelo, null);
+            return controller.LogOn(modelo, returnUrl);
         }
 
         private static HttpCookie CookieDeSesion()
@@ -32,6 +32,9 @@ namespace WelraLia.Tests
             Assert.Equal("IndexCoordinador", resultado.RouteValues["action"]);
             Assert.Equal("coordinador", FormsAuthentication.Decrypt(CookieDeSesion().Value).Name);
             Assert.Equal("Laura Gómez", HttpContext.Current.Session["nombreUsuario"]);
+            // returnUrl: solo una dirección de este sitio
+            Assert.Equal("/Curso", ((RedirectResult)IniciarSesion("coordinador", "1", "welralia", "/Curso")).Url);
+            Assert.Equal("IndexCoordinador", ((RedirectToRouteResult)IniciarSesion("coordinador", "1", "welralia", "http://otro.example/")).RouteValues["action"]);
         }
 
         [Theory]
@@ -54,6 +57,7 @@ namespace WelraLia.Tests
             Assert.Equal("", resultado.ViewName);
             Assert.False(resultado.ViewData.ModelState.IsValid);
             Assert.Equal(6, ((SelectList)resultado.ViewData["Roles"]).Count());
+            Assert.Null(new RolService().GetById(99));
         }
 
         [Theory]
@@ -63,7 +67,7 @@ namespace WelraLia.Tests
         [InlineData(2, "IndexAlumno2")]
         public void CadaRolLlevaASuPaginaDeInicio(int rol, string accion)
         {
-            Ejecutar("insert into Usuario values ('persona" + rol + "', 'clave'); insert into UsuarioXRol values ('persona" + rol + "', " + rol + ");"
+            Ejecutar("insert into Usuario values ('persona" + rol + "', '" + MembershipService.HashContraseña("clave") + "'); insert into UsuarioXRol values ('persona" + rol + "', " + rol + ");"
                 + "insert into Persona (codTipoDocumento, nroDocumento, nombre, apellido, nombreUsuario, idEstado) values (1, 2900000" + rol + ", 'Ana', 'Rol', 'persona" + rol + "', 1);");
 
             RedirectToRouteResult resultado = Assert.IsType<RedirectToRouteResult>(IniciarSesion("persona" + rol, rol.ToString(), "clave"));
@@ -72,11 +76,13 @@ namespace WelraLia.Tests
         }
 
         [Fact]
-        public void UnProfesorCreadoIniciaSesionConSuDocumentoComoContraseña()
+        public void UnProfesorCreadoIniciaSesionConSuContraseñaInicialYNoConSuDocumento()
         {
-            new ProfesorService().Create(ProfesorTests.NuevoProfesor(27111222, "Maria", "Fux"));
+            string contraseña = new ProfesorService().Create(ProfesorTests.NuevoProfesor(27111222, "Maria", "Fux"));
 
-            RedirectToRouteResult resultado = Assert.IsType<RedirectToRouteResult>(IniciarSesion("mfux", "5", "27111222"));
+            Assert.Equal("ErrorSesion", ((ViewResult)IniciarSesion("mfux", "5", "27111222")).ViewName);
+            Assert.NotEqual(contraseña, Valor("select trim(contraseña) from Usuario where nombreUsuario = 'mfux'"));
+            RedirectToRouteResult resultado = Assert.IsType<RedirectToRouteResult>(IniciarSesion("mfux", "5", contraseña));
 
             Assert.Equal("IndexProfesor", resultado.RouteValues["action"]);
         }

@@ -81,6 +81,9 @@ namespace WelraLia.Tests
             Assert.Equal("Details", detalle.RouteValues["action"]);
             Assert.Equal(Valor("select idAlumno from Alumno where nroDocumento = 30000001 and idEstado = 1 and nroDocTutor = 30000011"), Convert.ToInt64(detalle.RouteValues["id"]));
             Assert.Equal(2L, Valor("select r.idRol from Persona p join UsuarioXRol r on r.nombreUsuario = p.nombreUsuario where p.nroDocumento = 30000001"));
+            string usuario = ((string)Valor("select nombreUsuario from Persona where nroDocumento = 30000001")).Trim();
+            Assert.True(new MembershipService().IsUserValid(usuario, "2", (string)c.TempData["contraseña"]));
+            Assert.False(new MembershipService().IsUserValid(usuario, "2", "30000001"));
             Assert.Equal(Valor("select codDomicilio from Persona where nroDocumento = 30000001"), Valor("select codDomicilio from Persona where nroDocumento = 30000011"));
             Assert.Equal("Asma leve", Valor("select a.descripcion from Antecedente a join FichaMedica f on f.idFichaMedica = a.idFichaMedica where f.nroDocumento = 30000001"));
             Assert.Equal(3L, Valor("select count(*) from Telefono where nroDocumento in (30000001, 30000011)"));
@@ -148,13 +151,14 @@ namespace WelraLia.Tests
             Assert.Equal(2L, Valor("select count(*) from Antecedente"));
         }
 
-        // Sin tutor: Edit lee con GetById. Tutor sin mail y con el domicilio del alumno: lo cambiado del alumno queda.
+        // Sin tutor ni ficha médica: Edit lee con GetById. Tutor sin mail y con el domicilio del alumno: lo cambiado del alumno queda.
         [Theory]
         [InlineData(0)]
         [InlineData(30000012)]
         public void EditDeUnAlumnoSinTutorOConTutorEnSuDomicilioGuardaLoCambiado(int nroTutor)
         {
             int id = Registrar(NuevoAlumno(30000002, "Lucas", "Herrera", nroTutor));
+            if (nroTutor == 0) Ejecutar("delete from FichaMedica"); // y sin ficha médica
             AlumnoController c = Controlador();
 
             AlumnoPersonaModel form = (AlumnoPersonaModel)((ViewResult)c.Edit(id)).Model;

@@ -78,6 +78,7 @@ namespace WelraLia.Tests
         [InlineData("Tango Salón", 1, "Error")]
         [InlineData("Tango Salón", 2, "Confirmation")]
         [InlineData("Folklore Viejo", 2, "Confirmation")]
+        [InlineData("Tango", 1, "Confirmation")]
         public void CreateRechazaElMismoNombreEnLaMismaDisciplinaSalvoEliminada(string nombre, int disciplina, string vista)
         {
             Ejecutar("insert into Catedra (denominacion, idEstado, codDisciplina, idTipoCatedra) values ('Tango Salón', 1, 1, 1), ('Folklore Viejo', 2, 2, 1)");
@@ -145,6 +146,15 @@ namespace WelraLia.Tests
 
             Assert.Equal("Error", r.ViewName);
             Assert.Equal("El código de la catedra que desea eliminar no existe.", r.Model);
+        }
+
+        [Fact]
+        public void EditYDeleteDeUnCodigoInexistenteOUnAltaQueLaBaseRechazaFallanAnteQuienLlama()
+        {
+            Assert.ThrowsAny<Exception>(() => new CatedraService().Edit("Zamba", 2, 1, false, 99));
+            Assert.ThrowsAny<Exception>(() => new CatedraService().Delete(new Catedra { codCatedra = 99 }));
+            Ejecutar("create trigger rechazo before insert on Catedra begin select raise(abort, 'rechazada'); end");
+            Assert.ThrowsAny<Exception>(() => new CatedraService().Create(new Catedra { denominacion = "Zamba", codDisciplina = 2, idTipoCatedra = 1 }));
         }
 
         [Theory]

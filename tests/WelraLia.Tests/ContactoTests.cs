@@ -34,7 +34,7 @@ namespace WelraLia.Tests
         }
 
         [Fact]
-        public void EnviarEmailLlegaAlServidorComoHtmlYSinServidorNoFalla()
+        public void EnviarEmailLlegaAlServidorComoHtmlYSinServidorFalla()
         {
             string buzon = Path.Combine(Path.GetTempPath(), "welralia-correo-" + Guid.NewGuid().ToString("N"));
             Process servidor = IniciarServidorDeCorreo(buzon);
@@ -57,7 +57,7 @@ namespace WelraLia.Tests
             Assert.Contains("content-type: text/html", mensaje);
             Assert.Contains("<FONT face=Arial color= #000000 size=3>&lt;b&gt;Quiero inscribirme&lt;/b&gt; &amp; saber horarios</FONT>", mensaje);
 
-            new ContactoService().enviarEmail("Ana", "Paz", "Otra vez", "ana.paz@example.com");
+            Assert.ThrowsAny<Exception>(() => new ContactoService().enviarEmail("Ana", "Paz", "Otra vez", "ana.paz@example.com"));
             Directory.Delete(buzon, true);
         }
     }

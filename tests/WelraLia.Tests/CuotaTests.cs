@@ -82,6 +82,9 @@ namespace WelraLia.Tests
         {
             int idAlumno = AlumnoConCuotas();
             CuotaController c = Web.Preparar(new CuotaController());
+            // a fee that does not exist: the error reaches the caller and no payment is left behind
+            Assert.ThrowsAny<Exception>(() => new CuotaService().registroPagoCuota(9, idAlumno, Año));
+            Assert.Equal(0L, Valor("select count(*) from PagoCuota"));
 
             Assert.Equal(3500, ((CuotaModel)((ViewResult)c.PagoCuota(idAlumno, 2)).Model).importeTotal);
             var redir = (RedirectToRouteResult)c.PagoCuota(new CuotaModel { nroCuota = 2, idAlumno = idAlumno, año = Año });
@@ -94,18 +97,31 @@ namespace WelraLia.Tests
             Assert.Equal(1, Assert.Single((List<CuotaAlumno>)((ViewResult)c.Details(idAlumno)).ViewData["cuotas"]).nroCuota);
         }
 
+        // The other fee's page opened meanwhile (another tab) and another payment saved meanwhile (the
+        // trigger) must not change what this payment records.
         [Theory]
         [InlineData(1, "1", "1")]
         [InlineData(2, "2,3", "2")]
         public void PagoCuotaGuardaUnDetalleDePagoPorLineaSegunSuTipo(int nroCuota, string disciplinas, string grupos)
         {
             int idAlumno = AlumnoConCuotas();
+            Ejecutar("CREATE TRIGGER otroPago AFTER INSERT ON PagoCuota WHEN NEW.idPagoCuota = 1 BEGIN INSERT INTO PagoCuota (fechaPagoFinal) VALUES (NULL); END");
             CuotaController c = Web.Preparar(new CuotaController());
             c.PagoCuota(idAlumno, nroCuota);
+            c.PagoCuota(idAlumno, 3 - nroCuota);
             c.PagoCuota(new CuotaModel { nroCuota = nroCuota, idAlumno = idAlumno, año = Año });
 
+            Assert.Equal(1L, Valor("select idPagoCuota from CuotaAlumno where nroCuota = " + nroCuota + " and año = " + Año));
             Assert.Equal(disciplinas, Valor("select group_concat(idDetalleCuotaDisciplina) from (select idDetalleCuotaDisciplina from DetallePagoCuotaDisciplina where idPagoCuota = 1 order by 1)"));
             Assert.Equal(grupos, Valor("select group_concat(idDetalleCuotaGrupo) from DetallePagoCuotaGrupo where idPagoCuota = 1"));
+        }
+
+        [Fact]
+        public void UnDetalleDePagoQueLaBaseRechazaFallaAnteQuienPaga()
+        {
+            int idAlumno = AlumnoConCuotas();
+            Ejecutar("CREATE TRIGGER rechazo BEFORE INSERT ON DetallePagoCuotaGrupo BEGIN SELECT RAISE(ABORT, 'rechazado'); END");
+            Assert.ThrowsAny<Exception>(() => Web.Preparar(new CuotaController()).PagoCuota(new CuotaModel { nroCuota = 1, idAlumno = idAlumno, año = Año }));
         }
 
         [Fact]

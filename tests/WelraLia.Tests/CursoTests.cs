@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Web;
 using System.Web.Mvc;
 using WelraLia.Controllers;
@@ -95,6 +97,45 @@ namespace WelraLia.Tests
             Assert.NotNull(error.ViewData["Catedras"]);
             Assert.NotNull(error.ViewData["listDias"]);
             Assert.Equal(1L, Valor("select count(*) from Curso"));
+        }
+
+        // Another course saved meanwhile (the trigger) must not take the new course's material.
+        [Fact]
+        public void CrearCursoLeCopiaElMaterialDeSuCatedra()
+        {
+            Ejecutar("INSERT INTO MaterialEstudioCatedra (codCatedra, binario, nombre, extension) VALUES (1, x'41', 'programa.txt', '.txt');"
+                + "CREATE TRIGGER otroCurso AFTER INSERT ON Curso WHEN NEW.codCurso = 1 BEGIN INSERT INTO Curso (nombre, idEstado) VALUES ('Otro', 1); END");
+
+            new CursoService().Create(new Curso { codDisciplina = 1, codCatedra = 1, nombre = "Tango Tango Inicial", año = 2025, cupo = 20 });
+
+            Assert.Equal("1:programa.txt", Valor("select codCurso || ':' || nombre from MaterialEstudio"));
+        }
+
+        [Fact]
+        public void CursosYHorariosDeUnCodigoInexistenteOQueLaBaseRechazaFallanAnteQuienLlama()
+        {
+            Assert.ThrowsAny<Exception>(() => new HorarioCursoService().Edit(new HorarioCurso { codHorarioCurso = 99, diaCursado = "2" }));
+            Assert.ThrowsAny<Exception>(() => new HorarioCursoService().Delete(new HorarioCurso { codHorarioCurso = 99 }));
+            Ejecutar("CREATE TRIGGER rechazo BEFORE INSERT ON HorarioCurso BEGIN SELECT RAISE(ABORT, 'rechazado'); END");
+            Assert.ThrowsAny<Exception>(() => new HorarioCursoService().Create(new HorarioCurso { codCurso = 1, diaCursado = "2", horaInicio = "11", horaFin = "13" }));
+        }
+
+        [Fact]
+        public void LasFechasDeUnaEvaluacionVanDeHoyAFinDeAñoEnCualquierCultura()
+        {
+            CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                DateAttribute fecha = new DateAttribute();
+                Assert.True(fecha.IsValid(DateTime.Today));
+                Assert.False(fecha.IsValid(DateTime.Today.AddDays(-1)));
+                Assert.False(fecha.IsValid(new DateTime(DateTime.Today.Year + 1, 1, 1)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
         }
 
         [Fact]

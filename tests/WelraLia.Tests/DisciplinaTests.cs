@@ -45,6 +45,15 @@ namespace WelraLia.Tests
         }
 
         [Fact]
+        public void EditYDeleteDeUnCodigoInexistenteOUnAltaQueLaBaseRechazaFallanAnteQuienLlama()
+        {
+            Assert.ThrowsAny<Exception>(() => new DisciplinaService().Edit(99, "Salsa", "Ritmos caribeños", false));
+            Assert.ThrowsAny<Exception>(() => new DisciplinaService().Delete(new Disciplina { codDisciplina = 99 }));
+            Ejecutar("create trigger rechazo before insert on Disciplina begin select raise(abort, 'rechazada'); end");
+            Assert.ThrowsAny<Exception>(() => new DisciplinaService().Create(new Disciplina { nombre = "Salsa", descripcion = "Ritmos caribeños" }));
+        }
+
+        [Fact]
         public void DeleteMarcaEstadoDosYLasListasLaDejanFuera()
         {
             new DisciplinaService().Delete(new Disciplina { codDisciplina = 2 });

@@ -41,9 +41,11 @@ namespace WelraLia.Tests
             Assert.Equal(1, leido.idEstado);
         }
 
-        // Duplicate check before CreateGrupo: the name (any case) among groups not deleted.
+        // Duplicate check before CreateGrupo: the whole name (any case) among groups not deleted.
         [Theory]
         [InlineData("murga joven", 2)]
+        [InlineData("Murga", 1)]
+        [InlineData("Tango", null)]
         [InlineData("Tango Nuevo", 4)]
         [InlineData("Tango Viejo", null)]
         public void GetIdenticalGrupoEncuentraSoloElMismoNombreNoEliminado(string nombre, int? grupo)
@@ -130,14 +132,14 @@ namespace WelraLia.Tests
         }
 
         [Fact]
-        public void ModificaEstadoHorarioReactivaElHorarioDeUnAñoConUnSoloHorario()
+        public void ModificaEstadoHorarioReactivaLosHorariosDelAñoSalvoLosEliminados()
         {
             GrupoConAñoYHorarios(3);
-            Ejecutar("DELETE FROM HorarioGrupo WHERE idHorarioGrupo = 2");
+            Ejecutar("INSERT INTO HorarioGrupo (idGrupoBaile, año, diaCursado, horaInicio, horaFin, idEstado) VALUES (1, " + Año + ", 'Sábado', '10:00', '12:00', 2)");
 
             new HorarioGrupoService().ModificaEstadoHorario(1, Año);
 
-            Assert.Equal("1:Lunes:20:00:1", Horarios());
+            Assert.Equal("1:Lunes:20:00:1 2:Jueves:20:00:1 3:Sábado:10:00:2", Horarios());
         }
 
         [Fact]

@@ -32,10 +32,17 @@ namespace WelraLia.Tests
 
             int nroMatricula = service.CreatePagoMatricula(matricula.idMatricula);
             int nroInscripcion = service.CreateInscripcion(nroMatricula, 1);
+            // a detail the database refuses: the error reaches the caller and is not saved again later
+            Ejecutar("CREATE TRIGGER rechazo BEFORE INSERT ON DetalleInscripcionCurso WHEN NEW.idCurso = 2 BEGIN SELECT RAISE(ABORT, 'suspendido'); END");
+            Assert.ThrowsAny<Exception>(() => service.CreateInscripcionCurso(nroInscripcion, 2));
             service.CreateInscripcionCurso(nroInscripcion, 1);
             service.CreateInscripcionGrupo(nroInscripcion, 1);
             service.AddAlumnoCurso(1, 1);
             service.AddAlumnoGrupo(1, 1, Año);
+            // twice: the error reaches the caller, and the failed row does not stop the next one
+            Assert.ThrowsAny<Exception>(() => service.AddAlumnoCurso(1, 1));
+            service.AddAlumnoCurso(2, 1);
+            Assert.Equal(2L, Valor("SELECT count(*) FROM AlumnoXCurso"));
 
             Assert.Equal(2L, Valor("SELECT idMatricula FROM PagoMatricula WHERE nroMatricula = " + nroMatricula));
             Assert.Equal(nroInscripcion + ":1", Valor("SELECT nroInscripcion || ':' || idCurso FROM DetalleInscripcionCurso"));

@@ -25,7 +25,7 @@ namespace WelraLia.Tests
         public void CreateGuardaProfesorPersonaUsuarioYTelefonosQueGetByDNILee()
         {
             ProfesorService service = new ProfesorService();
-            service.Create(NuevoProfesor(28333444, "Julio", "Bocca"));
+            string contraseña = service.Create(NuevoProfesor(28333444, "Julio", "Bocca"));
 
             ProfesorPersona leido = new ProfesorService().GetByDNI(1, 28333444);
             Assert.True(leido.idProfesor > 0);
@@ -33,7 +33,7 @@ namespace WelraLia.Tests
             Assert.Equal("Colón", leido.calle.Trim());
             Assert.Equal("General Paz", leido.barrio.Trim());
             Assert.Equal(5000, leido.codigoPostal);
-            Assert.Equal("28333444", Valor("select contraseña from Usuario where nombreUsuario = 'jbocca'"));
+            Assert.True(new MembershipService().IsUserValid("jbocca", "5", contraseña));
             Assert.Equal(5L, Valor("select idRol from UsuarioXRol where nombreUsuario = 'jbocca'"));
             Assert.Equal(2L, Valor("select count(*) from Telefono where nroDocumento = 28333444"));
         }
@@ -92,7 +92,7 @@ namespace WelraLia.Tests
 
             Assert.IsType<RedirectToRouteResult>(c.Create(form));
             Assert.Equal(1L, Valor("select count(*) from Profesor where nroDocumento = 28000010 and idEstado = 1"));
-            Assert.Equal(0L, Valor("select count(*) from Usuario where contraseña = '28000010'"));
+            Assert.Equal(1L, Valor("select count(*) from Usuario"));
         }
 
         [Fact]

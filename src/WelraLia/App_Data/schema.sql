@@ -386,7 +386,7 @@ CREATE TABLE TipoTelefono (
 
 CREATE TABLE Usuario (
     nombreUsuario CHAR(30) NOT NULL,
-    contraseña CHAR(30),
+    contraseña CHAR(48),
     PRIMARY KEY (nombreUsuario)
 );
 

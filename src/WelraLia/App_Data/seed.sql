@@ -27,7 +27,7 @@ INSERT INTO Disciplina (codDisciplina, nombre, descripcion, idEstado) VALUES
     (3, 'Danza Clásica', 'Ballet', 1), (4, 'Jazz', 'Jazz y comedia musical', 1);
 
 INSERT INTO Domicilio (codDomicilio, calle, numero, codBarrio) VALUES (1, 'Obispo Trejo', '300', 1);
-INSERT INTO Usuario (nombreUsuario, contraseña) VALUES ('coordinador', 'welralia');
+INSERT INTO Usuario (nombreUsuario, contraseña) VALUES ('coordinador', 'h17HC4kLYxrTew4TxOuKWdECLEVU34N8XEfnhz1qLxQSZYaG'); -- contraseña welralia, con sal y hash (MembershipService)
 INSERT INTO UsuarioXRol (nombreUsuario, idRol) VALUES ('coordinador', 1);
 INSERT INTO Persona (codTipoDocumento, nroDocumento, nombre, apellido, fechaNacimiento, idSexo, mail, idEstado, nombreUsuario, codDomicilio)
     VALUES (1, 20111222, 'Laura', 'Gómez', '1975-04-10', 1, 'coordinacion@escuela.example', 1, 'coordinador', 1);

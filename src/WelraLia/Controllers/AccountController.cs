@@ -64,7 +64,7 @@ namespace WelraLia.Controllers
                     string nom = usuarioService.GetNombre(model.UserName);
                     //crea usuario para controlar su session
                     formService.SignIn(model.UserName, nom, roles, model.Rol);
-                    if (!String.IsNullOrEmpty(returnUrl)) {
+                    if (Url.IsLocalUrl(returnUrl)) {
                         return Redirect(returnUrl);
                     }
 

@@ -64,6 +64,8 @@ namespace WelraLia.Controllers
             TelefonoService telService = new TelefonoService();
             AlumnoService alumnoService = new AlumnoService();
 
+            if (alumnoService.GetAlumnoById(id) == null)
+                return View("Error");
             bool existTutor = alumnoService.exitsTutor(id);
 
             if (existTutor) {
@@ -163,7 +165,7 @@ namespace WelraLia.Controllers
             if (ModelState.IsValid) {
                 AlumnoService personaService = new AlumnoService();
 
-                personaService.Create(alumno);
+                TempData["contraseña"] = personaService.Create(alumno);
 
                 int codTipoDoc = int.Parse(alumno.codTipoDocumento.ToString());
 
@@ -203,7 +205,7 @@ namespace WelraLia.Controllers
 
                 FichaMedicaService fmService = new FichaMedicaService();
 
-                FichaMedicaModel fichaMedica = fmService.GetByIdAlumno(id);
+                FichaMedicaModel fichaMedica = fmService.GetByIdAlumno(id) ?? new FichaMedicaModel(); // puede no tener ficha, como en Details
                 persona.fichaMedica = fichaMedica;
                 int idFichaMedica = fichaMedica.idFichaMedica;
 
@@ -247,10 +249,12 @@ namespace WelraLia.Controllers
                 persona.mail = persona.mail.Trim();
                 if (persona.depto != null) persona.depto = persona.depto.Trim();
                 if (persona.piso != null) persona.piso = persona.piso.Trim();
-                persona.fichaMedica.aptoFisico = persona.fichaMedica.aptoFisico.Trim();
+                if (persona.fichaMedica.aptoFisico != null)
+                    persona.fichaMedica.aptoFisico = persona.fichaMedica.aptoFisico.Trim();
                 if (persona.fichaMedica.observaciones != null)
                     persona.fichaMedica.observaciones = persona.fichaMedica.observaciones.Trim();
-                persona.fichaMedica.obraSocial = persona.fichaMedica.obraSocial.Trim();
+                if (persona.fichaMedica.obraSocial != null)
+                    persona.fichaMedica.obraSocial = persona.fichaMedica.obraSocial.Trim();
 
                 return View(persona);
             }

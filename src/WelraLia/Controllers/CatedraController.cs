@@ -55,6 +55,8 @@ namespace WelraLia.Controllers
         {
             CatedraService cserv = new CatedraService();
             Catedra catedra = cserv.GetById(id);
+            if (catedra == null)
+                return View("Error");
             List<Curso> cursos = cserv.GetCursosByCatedra(id);
             List<Coreografia> coreos = cserv.GetCoreografias(id);
             ViewData["Cursos"] = cursos;
@@ -119,6 +121,8 @@ namespace WelraLia.Controllers
         {
             CatedraService cserv = new CatedraService();
             Catedra catedra = cserv.GetById(id);
+            if (catedra == null)
+                return View("Error");
             CatedraModel cm = new CatedraModel();
             cm.codCatedra = catedra.codCatedra;
             cm.denominacion = catedra.denominacion.Trim();
@@ -288,7 +292,7 @@ namespace WelraLia.Controllers
             url = archivo.nombre;
             int index = url.LastIndexOfAny(new[] { '\\', '/' });
             url = url.Substring(index + 1);
-            return File(binario, "text", url);
+            return File(binario, "application/octet-stream", url);
         }
         [ActionName("CatedrasPorDisciplina")]
         public ActionResult GetCatedras(int id)

@@ -97,7 +97,7 @@ namespace WelraLia.Controllers
         {
             CuotaService cserv = new CuotaService();
             cserv.registroPagoCuota(cuota.nroCuota, cuota.idAlumno, cuota.año);
-            List<DetalleCuota> lista = Session["detalles"] as List<DetalleCuota>;
+            List<DetalleCuota> lista = getDetallesCuota(cuota.idAlumno, cuota.nroCuota); // los de la cuota pagada, no los de la sesión
             foreach (DetalleCuota dc in lista)
             {
                 cserv.registroDetallePagoCuota(dc);

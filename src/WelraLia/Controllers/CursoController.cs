@@ -564,7 +564,7 @@ namespace WelraLia.Controllers
             int pos = nombreFile.LastIndexOfAny(new[] { '\\', '/' });
             nombreFile = nombreFile.Substring(pos + 1);
 
-            return File(arrayBytes, "text", nombreFile);
+            return File(arrayBytes, "application/octet-stream", nombreFile);
 
         }
 

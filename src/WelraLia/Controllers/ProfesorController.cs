@@ -163,7 +163,7 @@ namespace WelraLia.Controllers
             if (ModelState.IsValid)
             {
                 ProfesorService serProf = new ProfesorService();
-                serProf.Create(profesor);
+                TempData["contraseña"] = serProf.Create(profesor);
                 return RedirectToAction("Index");
             }
             FillDropDownListTipoDoc(profesor.codTipoDocumento);
