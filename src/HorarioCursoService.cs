@@ -22,21 +22,21 @@ namespace WelraLia.Models
             try
             {
 
-                HorarioCurso HorarioCurso = new HorarioCurso();
-                HorarioCurso.codCurso = horarioCurso.codCurso;
+                HorarioCurso nuevoHorario = new HorarioCurso();
+                nuevoHorario.codCurso = horarioCurso.codCurso;
                 
-                if (horarioCurso.diaCursado == "1") { HorarioCurso.diaCursado = "Domingo"; };
-                if (horarioCurso.diaCursado == "2") { HorarioCurso.diaCursado = "Lunes"; };
-                if (horarioCurso.diaCursado == "3") { HorarioCurso.diaCursado = "Martes"; };
-                if (horarioCurso.diaCursado == "4") { HorarioCurso.diaCursado = "Miércoles"; };
-                if (horarioCurso.diaCursado == "5") { HorarioCurso.diaCursado = "Jueves"; };
-                if (horarioCurso.diaCursado == "6") { HorarioCurso.diaCursado = "Viernes"; };
-                if (horarioCurso.diaCursado == "7") { HorarioCurso.diaCursado = "Sábado"; };
+                if (horarioCurso.diaCursado == "1") { nuevoHorario.diaCursado = "Domingo"; };
+                if (horarioCurso.diaCursado == "2") { nuevoHorario.diaCursado = "Lunes"; };
+                if (horarioCurso.diaCursado == "3") { nuevoHorario.diaCursado = "Martes"; };
+                if (horarioCurso.diaCursado == "4") { nuevoHorario.diaCursado = "Miércoles"; };
+                if (horarioCurso.diaCursado == "5") { nuevoHorario.diaCursado = "Jueves"; };
+                if (horarioCurso.diaCursado == "6") { nuevoHorario.diaCursado = "Viernes"; };
+                if (horarioCurso.diaCursado == "7") { nuevoHorario.diaCursado = "Sábado"; };
 
-                HorarioCurso.horaInicio = horarioCurso.horaInicio;
-                HorarioCurso.horaFin = horarioCurso.horaFin;
-                HorarioCurso.idEstado = horarioCurso.idEstado = 1;
-                db.HorarioCurso.InsertOnSubmit(HorarioCurso);
+                nuevoHorario.horaInicio = horarioCurso.horaInicio;
+                nuevoHorario.horaFin = horarioCurso.horaFin;
+                nuevoHorario.idEstado = horarioCurso.idEstado = 1;
+                db.HorarioCurso.InsertOnSubmit(nuevoHorario);
                 db.SubmitChanges();
             }
             catch (Exception)
@@ -52,11 +52,11 @@ namespace WelraLia.Models
         {
             try
             {
-                HorarioCurso HorarioCurso = this.GetById((int)horarioCurso.codHorarioCurso);
-                HorarioCurso.diaCursado = new[] { "Domingo", "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado" }[int.Parse(horarioCurso.diaCursado) - 1];
-                HorarioCurso.horaInicio = horarioCurso.horaInicio;
-                HorarioCurso.horaFin = horarioCurso.horaFin;
-                HorarioCurso.codCurso = horarioCurso.codCurso;
+                HorarioCurso horario = this.GetById(horarioCurso.codHorarioCurso);
+                horario.diaCursado = new[] { "Domingo", "Lunes", "Martes", "Miércoles", "Jueves", "Viernes", "Sábado" }[int.Parse(horarioCurso.diaCursado) - 1];
+                horario.horaInicio = horarioCurso.horaInicio;
+                horario.horaFin = horarioCurso.horaFin;
+                horario.codCurso = horarioCurso.codCurso;
                 db.SubmitChanges();
             }
             catch (Exception)
@@ -72,8 +72,8 @@ namespace WelraLia.Models
         {
             try
             {
-                HorarioCurso HorarioCurso = this.GetById((int)horarioCurso.codHorarioCurso);
-                HorarioCurso.idEstado = 2;
+                HorarioCurso horario = this.GetById(horarioCurso.codHorarioCurso);
+                horario.idEstado = 2;
                 db.SubmitChanges();
             }
             catch (Exception)
@@ -95,16 +95,16 @@ namespace WelraLia.Models
         ///
         public List<HorarioCurso> GetHorariosCurso()
         {
-            List<HorarioCurso> HorariosCurso = new List<HorarioCurso>();
+            List<HorarioCurso> horariosCurso = new List<HorarioCurso>();
             try
             {
-                HorariosCurso = db.HorarioCurso.Where(x => x.idEstado == 1).ToList();
+                horariosCurso = db.HorarioCurso.Where(x => x.idEstado == 1).ToList();
             }
             catch (Exception)
             {
                 throw;
             }
-            return HorariosCurso;
+            return horariosCurso;
         }
     }
 }

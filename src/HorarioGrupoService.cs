@@ -17,24 +17,24 @@ namespace WelraLia.Models
         //crear nuevo
         public void Create(HorarioGrupo horarioGrupo)
         {
-            HorarioGrupo HorarioGrupo = new HorarioGrupo();
+            HorarioGrupo nuevoHorario = new HorarioGrupo();
            
-            HorarioGrupo.idGrupoBaile = horarioGrupo.idGrupoBaile;
-            HorarioGrupo.año = horarioGrupo.año;
+            nuevoHorario.idGrupoBaile = horarioGrupo.idGrupoBaile;
+            nuevoHorario.año = horarioGrupo.año;
             
-            if (horarioGrupo.diaCursado == "1") { HorarioGrupo.diaCursado = "Domingo"; };
-            if (horarioGrupo.diaCursado == "2") { HorarioGrupo.diaCursado = "Lunes"; };
-            if (horarioGrupo.diaCursado == "3") { HorarioGrupo.diaCursado = "Martes"; };
-            if (horarioGrupo.diaCursado == "4") { HorarioGrupo.diaCursado = "Miércoles"; };
-            if (horarioGrupo.diaCursado == "5") { HorarioGrupo.diaCursado = "Jueves"; };
-            if (horarioGrupo.diaCursado == "6") { HorarioGrupo.diaCursado = "Viernes"; };
-            if (horarioGrupo.diaCursado == "7") { HorarioGrupo.diaCursado = "Sábado"; };
+            if (horarioGrupo.diaCursado == "1") { nuevoHorario.diaCursado = "Domingo"; };
+            if (horarioGrupo.diaCursado == "2") { nuevoHorario.diaCursado = "Lunes"; };
+            if (horarioGrupo.diaCursado == "3") { nuevoHorario.diaCursado = "Martes"; };
+            if (horarioGrupo.diaCursado == "4") { nuevoHorario.diaCursado = "Miércoles"; };
+            if (horarioGrupo.diaCursado == "5") { nuevoHorario.diaCursado = "Jueves"; };
+            if (horarioGrupo.diaCursado == "6") { nuevoHorario.diaCursado = "Viernes"; };
+            if (horarioGrupo.diaCursado == "7") { nuevoHorario.diaCursado = "Sábado"; };
 
-            HorarioGrupo.horaInicio = horarioGrupo.horaInicio;
-            HorarioGrupo.horaFin = horarioGrupo.horaFin;
-            HorarioGrupo.idEstado = horarioGrupo.idEstado = 1;
+            nuevoHorario.horaInicio = horarioGrupo.horaInicio;
+            nuevoHorario.horaFin = horarioGrupo.horaFin;
+            nuevoHorario.idEstado = horarioGrupo.idEstado = 1;
 
-            db.HorarioGrupo.InsertOnSubmit(HorarioGrupo);
+            db.HorarioGrupo.InsertOnSubmit(nuevoHorario);
             db.SubmitChanges();
          
         }
@@ -43,21 +43,21 @@ namespace WelraLia.Models
         ///
         public void Edit(HorarioGrupo horarioGrupo)
         {
-            HorarioGrupo HorarioGrupo = GetById(horarioGrupo.idHorarioGrupo);
-            if (HorarioGrupo != null)
+            HorarioGrupo horario = GetById(horarioGrupo.idHorarioGrupo);
+            if (horario != null)
             {
-                if (horarioGrupo.diaCursado == "1") { HorarioGrupo.diaCursado = "Domingo"; };
-                if (horarioGrupo.diaCursado == "2") { HorarioGrupo.diaCursado = "Lunes"; };
-                if (horarioGrupo.diaCursado == "3") { HorarioGrupo.diaCursado = "Martes"; };
-                if (horarioGrupo.diaCursado == "4") { HorarioGrupo.diaCursado = "Miércoles"; };
-                if (horarioGrupo.diaCursado == "5") { HorarioGrupo.diaCursado = "Jueves"; };
-                if (horarioGrupo.diaCursado == "6") { HorarioGrupo.diaCursado = "Viernes"; };
-                if (horarioGrupo.diaCursado == "7") { HorarioGrupo.diaCursado = "Sábado"; };
+                if (horarioGrupo.diaCursado == "1") { horario.diaCursado = "Domingo"; };
+                if (horarioGrupo.diaCursado == "2") { horario.diaCursado = "Lunes"; };
+                if (horarioGrupo.diaCursado == "3") { horario.diaCursado = "Martes"; };
+                if (horarioGrupo.diaCursado == "4") { horario.diaCursado = "Miércoles"; };
+                if (horarioGrupo.diaCursado == "5") { horario.diaCursado = "Jueves"; };
+                if (horarioGrupo.diaCursado == "6") { horario.diaCursado = "Viernes"; };
+                if (horarioGrupo.diaCursado == "7") { horario.diaCursado = "Sábado"; };
 
-                HorarioGrupo.horaInicio = horarioGrupo.horaInicio;
-                HorarioGrupo.horaFin = horarioGrupo.horaFin;
-                HorarioGrupo.idGrupoBaile = horarioGrupo.idGrupoBaile;
-                HorarioGrupo.año = horarioGrupo.año;   
+                horario.horaInicio = horarioGrupo.horaInicio;
+                horario.horaFin = horarioGrupo.horaFin;
+                horario.idGrupoBaile = horarioGrupo.idGrupoBaile;
+                horario.año = horarioGrupo.año;   
                 db.SubmitChanges();                
             }
             else
@@ -70,8 +70,8 @@ namespace WelraLia.Models
         ///
         public void Delete(HorarioGrupo horarioGrupo)
         {
-            HorarioGrupo HorarioGrupo = this.GetById((int)horarioGrupo.idHorarioGrupo);
-            HorarioGrupo.idEstado = 2;
+            HorarioGrupo horario = this.GetById(horarioGrupo.idHorarioGrupo);
+            horario.idEstado = 2;
             db.SubmitChanges();
         }
 
@@ -88,8 +88,8 @@ namespace WelraLia.Models
         /// 
         public List<HorarioGrupo> GetHorariosGrupo()
         {
-            List<HorarioGrupo> HorariosGrupo = db.HorarioGrupo.Where(x => x.idEstado == 1).ToList();
-            return HorariosGrupo;
+            List<HorarioGrupo> horariosGrupo = db.HorarioGrupo.Where(x => x.idEstado == 1).ToList();
+            return horariosGrupo;
         }
 
         ///Modificar estado horarios cuando el grupo vuelve a estar activado
@@ -97,18 +97,18 @@ namespace WelraLia.Models
         public void ModificaEstadoHorario(int grupo, int año)
         {
             // todos los horarios no eliminados del grupo en ese año, sean uno, varios o ninguno
-            foreach (HorarioGrupo Horario in db.HorarioGrupo.Where(x => x.idGrupoBaile == grupo && x.año == año && x.idEstado != 2))
-                Horario.idEstado = 1;
+            foreach (HorarioGrupo horario in db.HorarioGrupo.Where(x => x.idGrupoBaile == grupo && x.año == año && x.idEstado != 2))
+                horario.idEstado = 1;
             db.SubmitChanges();
         }
 
 
         public HorarioGrupo GetByDetalle(int grupo, int año)
         {
-            HorarioGrupo HorarioGrupo = new HorarioGrupo();
+            HorarioGrupo horario = new HorarioGrupo();
             try
             {
-                HorarioGrupo = db.ExecuteQuery<HorarioGrupo>("select h1.idHorarioGrupo, h1.idGrupoBaile, h1.año, h1.diaCursado, h1.horaInicio, h1.horaFin, h1.idAgenda, h1.idEstado \r\n" +
+                horario = db.ExecuteQuery<HorarioGrupo>("select h1.idHorarioGrupo, h1.idGrupoBaile, h1.año, h1.diaCursado, h1.horaInicio, h1.horaFin, h1.idAgenda, h1.idEstado \r\n" +
                            "from HorarioGrupo as h1\r\n" +
                            "where h1.idGrupoBaile = {0} and h1.año = {1}", grupo, año).Single();
             }
@@ -116,9 +116,9 @@ namespace WelraLia.Models
             catch(Exception e)
             {
                 string m = e.Message.ToString();
-                HorarioGrupo = null;
+                horario = null;
             }
-            return HorarioGrupo;
+            return horario;
         }
 
 
