@@ -12,30 +12,30 @@ namespace WelraLia.Controllers
         #region FillDropDownList
         public void FillDropDownList(int? idSexo = 0, int? codProvincia = 0, int? codLocalidad = 0, int? codBarrio = 0)
         {
-            WelraLiaDataContext Ctx = new WelraLiaDataContext();
-            SelectList sl1 = new SelectList(Ctx.Sexo, "idSexo", "descripcion", idSexo);
-            SelectList sl2 = new SelectList(Ctx.Provincias, "codProvincia", "nombre", codProvincia);
-            SelectList sl3 = new SelectList(Ctx.Localidads, "codLocalidad", "nombre", codLocalidad);
-            SelectList sl4 = new SelectList(Ctx.Barrios, "codBarrio", "nombre", codBarrio);
-            ViewData["sexos"] = sl1;
-            ViewData["provincias"] = sl2;
-            ViewData["localidades"] = sl3;
-            ViewData["barrios"] = sl4;
+            WelraLiaDataContext db = new WelraLiaDataContext();
+            SelectList sexosSelectList = new SelectList(db.Sexo, "idSexo", "descripcion", idSexo);
+            SelectList provinciasSelectList = new SelectList(db.Provincias, "codProvincia", "nombre", codProvincia);
+            SelectList localidadesSelectList = new SelectList(db.Localidads, "codLocalidad", "nombre", codLocalidad);
+            SelectList barriosSelectList = new SelectList(db.Barrios, "codBarrio", "nombre", codBarrio);
+            ViewData["sexos"] = sexosSelectList;
+            ViewData["provincias"] = provinciasSelectList;
+            ViewData["localidades"] = localidadesSelectList;
+            ViewData["barrios"] = barriosSelectList;
         }
 
         public void FillDropDownListTipoDoc(int? codTipoDocumento = 0)
         {
-            WelraLiaDataContext Ctx = new WelraLiaDataContext();
-            SelectList sl5 = new SelectList(Ctx.TipoDocumentos, "codTipoDocumento", "nombre", codTipoDocumento);
-            ViewData["tiposDoc"] = sl5;
+            WelraLiaDataContext db = new WelraLiaDataContext();
+            SelectList tiposDocSelectList = new SelectList(db.TipoDocumentos, "codTipoDocumento", "nombre", codTipoDocumento);
+            ViewData["tiposDoc"] = tiposDocSelectList;
         }
         #endregion
         #region Index &Details
         public ActionResult Index()
         {
             List<ProfesorPersona> listaProf = new List<ProfesorPersona>();
-            ProfesorService Ser = new ProfesorService();
-            listaProf = Ser.GetProfesores();
+            ProfesorService serProfesor = new ProfesorService();
+            listaProf = serProfesor.GetProfesores();
             if (listaProf != null)
             {
                 return View(listaProf);
@@ -182,16 +182,16 @@ namespace WelraLia.Controllers
             if (profesorPersona != null)
             {
                 //busco si hay telefono fijo       
-                TelefonoModel TelefonoFijo = serTelefono.GetTelefonoFijo(profesorPersona.nroDocumento, profesorPersona.codTipoDocumento);
-                if (TelefonoFijo != null)
+                TelefonoModel telefonoFijo = serTelefono.GetTelefonoFijo(profesorPersona.nroDocumento, profesorPersona.codTipoDocumento);
+                if (telefonoFijo != null)
                 {
-                    profesorPersona.telefonoFijo = TelefonoFijo.numero.Trim();
+                    profesorPersona.telefonoFijo = telefonoFijo.numero.Trim();
                 }
                 //busco si hay telefono celular
-                TelefonoModel TelefonoCelular = serTelefono.GetTelefonoCelular(profesorPersona.nroDocumento, profesorPersona.codTipoDocumento);
-                if (TelefonoCelular != null)
+                TelefonoModel telefonoCelular = serTelefono.GetTelefonoCelular(profesorPersona.nroDocumento, profesorPersona.codTipoDocumento);
+                if (telefonoCelular != null)
                 {
-                    profesorPersona.telefonoCelular = TelefonoCelular.numero.Trim();
+                    profesorPersona.telefonoCelular = telefonoCelular.numero.Trim();
                 }
                 //relleno dropdownlist con valores para editar
                 FillDropDownListTipoDoc(profesorPersona.codTipoDocumento);
@@ -248,7 +248,7 @@ namespace WelraLia.Controllers
                 return View(profesor);
                 
             }
-            return View("Error", (object)string.Format("El código del profesor que desea eliminar no existe."));
+            return View("Error", (object)"El código del profesor que desea eliminar no existe.");
         }
         [HttpPost]
         public ActionResult Delete(int id,string confirmar)
