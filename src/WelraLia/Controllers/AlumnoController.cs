@@ -27,7 +27,7 @@ namespace WelraLia.Controllers
             ViewData["tiposDoc"] = tiposDocSelectList;
         }
 
-        public void FillDropDownList2(int? idGrupoSanguineo = 0, int? idFactor = 0) {
+        public void FillDropDownListFichaMedica(int? idGrupoSanguineo = 0, int? idFactor = 0) {
             WelraLiaDataContext db = new WelraLiaDataContext();
             var gruposSelectList = new SelectList(db.GrupoSanguineo, "idGrupoSanguineo", "descripcion", idGrupoSanguineo);
             var factoresSelectList = new SelectList(db.Factor, "idFactor", "descripcion", idFactor);
@@ -127,7 +127,7 @@ namespace WelraLia.Controllers
 
                 FillDropDownListTipoDoc(persona.codTipoDocumento);
                 FillDropDownList(0, 0, 0, 0);
-                FillDropDownList2(0, 0);
+                FillDropDownListFichaMedica(0, 0);
                 FillDropDownListTipoAnt(0);
 
                 persona.nombre = persona.nombre.Trim();
@@ -148,7 +148,7 @@ namespace WelraLia.Controllers
 
                 FillDropDownListTipoDoc(persona.codTipoDocumento);
                 FillDropDownList(persona.idSexo, persona.codProvincia, persona.codLocalidad, persona.codBarrio);
-                FillDropDownList2(0, 0);
+                FillDropDownListFichaMedica(0, 0);
                 FillDropDownListTipoAnt(0);
 
                 return View(persona);
@@ -176,7 +176,7 @@ namespace WelraLia.Controllers
             else {//hay que resetear los dropboxes para el view
                 FillDropDownListTipoDoc(alumno.codTipoDocumento);
                 FillDropDownList(alumno.idSexo, alumno.codProvincia, alumno.codLocalidad, alumno.codBarrio);
-                FillDropDownList2(alumno.fichaMedica.idGrupoSanguineo, alumno.fichaMedica.idFactor);
+                FillDropDownListFichaMedica(alumno.fichaMedica.idGrupoSanguineo, alumno.fichaMedica.idFactor);
                 FillDropDownListTipoAnt(0);
 
                 return View(alumno);
@@ -239,7 +239,7 @@ namespace WelraLia.Controllers
 
                 FillDropDownListTipoDoc(persona.codTipoDocumento);
                 FillDropDownList(persona.idSexo, persona.codProvincia, persona.codLocalidad, persona.codBarrio);
-                FillDropDownList2(persona.fichaMedica.idGrupoSanguineo, persona.fichaMedica.idFactor);
+                FillDropDownListFichaMedica(persona.fichaMedica.idGrupoSanguineo, persona.fichaMedica.idFactor);
                 FillDropDownListTipoAnt(0);
 
                 persona.nombre = persona.nombre.Trim();
@@ -276,7 +276,7 @@ namespace WelraLia.Controllers
             else {
                 FillDropDownListTipoDoc(alumno.codTipoDocumento);
                 FillDropDownList(alumno.idSexo, alumno.codProvincia, alumno.codLocalidad, alumno.codBarrio);
-                FillDropDownList2(alumno.fichaMedica.idGrupoSanguineo, alumno.fichaMedica.idFactor);
+                FillDropDownListFichaMedica(alumno.fichaMedica.idGrupoSanguineo, alumno.fichaMedica.idFactor);
                 FillDropDownListTipoAnt(0);
                 return View(alumno);
             }

@@ -19,7 +19,7 @@ namespace WelraLia.Controllers
             ViewData["TipoCatedra"] = tipoDiscList;
         }
 
-        public void FillDropDownList2(int? codDisciplina = 0, int? codCatedra = 0, int? idEstado = 0)
+        public void FillDropDownListFiltros(int? codDisciplina = 0, int? codCatedra = 0, int? idEstado = 0)
         {
             WelraLiaDataContext db = new WelraLiaDataContext();
             SelectList disciplinaList = new SelectList(db.Disciplina, "codDisciplina", "nombre", codDisciplina);
@@ -37,7 +37,7 @@ namespace WelraLia.Controllers
         public ActionResult Index()
         {
             CatedraService cserv = new CatedraService();
-            FillDropDownList2(0, 0, 0);
+            FillDropDownListFiltros(0, 0, 0);
             List<Catedra> catedras = cserv.GetCatedras();
             return View(catedras);
         }
@@ -46,7 +46,7 @@ namespace WelraLia.Controllers
         public ActionResult Index(int? disciplinas, int? catedras, int? estados)
         {
             CatedraService cserv = new CatedraService();
-            FillDropDownList2(disciplinas, catedras, estados);
+            FillDropDownListFiltros(disciplinas, catedras, estados);
             List<Catedra> cats = cserv.GetCatedrasByFiltros(disciplinas, catedras, estados);
             return View(cats);
         }
@@ -86,7 +86,7 @@ namespace WelraLia.Controllers
             if (ModelState.IsValid)
             {
                 CatedraService cserv = new CatedraService();
-                CoreografiaService cserv2 = new CoreografiaService();
+                CoreografiaService coreografiaService = new CoreografiaService();
 
                 Catedra c = cserv.GetIdenticalCatedra(catedraReg.denominacion, catedraReg.codDisciplina);
                 if (c != null)
@@ -105,7 +105,7 @@ namespace WelraLia.Controllers
                         foreach (Coreografia x in coreos)
                         {
                             x.codCatedra = catedra.codCatedra;
-                            cserv2.CreateCoreografia(x);
+                            coreografiaService.CreateCoreografia(x);
                         }
 
                     return View("Confirmation", catedra);
@@ -153,25 +153,25 @@ namespace WelraLia.Controllers
             if (ModelState.IsValid)
             {
                 CatedraService cserv = new CatedraService();
-                CoreografiaService cserv2 = new CoreografiaService();
+                CoreografiaService coreografiaService = new CoreografiaService();
                 cserv.Edit(catedra.denominacion, catedra.codDisciplina, catedra.idTipoCatedra, catedra.suspendida, catedra.codCatedra);
                 if (coreos != null)
                     foreach (Coreografia x in coreos)
                     {
                         x.codCatedra = catedra.codCatedra;
-                        cserv2.Edit(x);
+                        coreografiaService.Edit(x);
                     }
 
                 if (catedra.suspendida == true)
                 {
                     DisciplinaService dserv = new DisciplinaService();
-                    CursoService cservic = new CursoService();
+                    CursoService cursoService = new CursoService();
                     List<Curso> cursos = cserv.GetCursosByCatedra(catedra.codCatedra);
                     if (cursos != null)
                         for (int i = 0; i < cursos.Count; i++)
                         {
                             dserv.SuspenderCursos(cursos[i]);
-                            List<HorarioCurso> horarios = cservic.GetHorarios(cursos[i].codCurso);
+                            List<HorarioCurso> horarios = cursoService.GetHorarios(cursos[i].codCurso);
                             if (horarios != null)
                                 for (int j = 0; j < horarios.Count; j++)
                                 {
@@ -203,7 +203,7 @@ namespace WelraLia.Controllers
         public ActionResult Delete(int id, string confirmar)
         {
             CatedraService cserv = new CatedraService();
-            CursoService cserv2 = new CursoService();
+            CursoService cursoService = new CursoService();
             Catedra catedra = cserv.GetById(id);
             List<Curso> cursos = cserv.GetCursosByCatedra(id);
 
@@ -213,7 +213,7 @@ namespace WelraLia.Controllers
                 if (cursos != null)
                     for (int i = 0; i < cursos.Count; i++)
                     {
-                        cserv2.Delete(cursos[i]);
+                        cursoService.Delete(cursos[i]);
                     }
                 return View();
             }

@@ -10,7 +10,7 @@ namespace WelraLia.Controllers
 {
     public class CursoController : Controller
     {
-        public void FillDropDownList2(int? codDisciplina = 0, int? codCatedra = 0)
+        public void FillDropDownListFiltros(int? codDisciplina = 0, int? codCatedra = 0)
         {
             WelraLiaDataContext dc = new WelraLiaDataContext();
 
@@ -36,7 +36,7 @@ namespace WelraLia.Controllers
             ViewData["Profesores"] = listProfesor;
         }
 
-        public void FillDropDownList1()
+        public void FillDropDownListHorarios()
         {
             //Generamos el combo Dia
             SelectList listDias = new SelectList(new[] { new {
@@ -217,7 +217,7 @@ namespace WelraLia.Controllers
         {
 
             CursoService cursoService = new CursoService();
-            this.FillDropDownList2(0, 0);
+            this.FillDropDownListFiltros(0, 0);
             List<Curso> cursos = cursoService.GetCursos();
             return View(cursos);
         }
@@ -227,7 +227,7 @@ namespace WelraLia.Controllers
         {
             CursoService cursoService = new CursoService();
                        
-            this.FillDropDownList2(disciplinas, catedras);
+            this.FillDropDownListFiltros(disciplinas, catedras);
             List<Curso> cursos = cursoService.GetCursosByFiltros(disciplinas, catedras);
             return View(cursos);
         }
@@ -271,7 +271,7 @@ namespace WelraLia.Controllers
         public ActionResult Create(int? disciplina, int? catedra, int? profesor)
         {
             FillDropDownList(disciplina, catedra, profesor);
-            FillDropDownList1();
+            FillDropDownListHorarios();
             return View();
         }
 
@@ -305,7 +305,7 @@ namespace WelraLia.Controllers
             else
             {
                 FillDropDownList(0, 0, 0);
-                this.FillDropDownList1();
+                this.FillDropDownListHorarios();
                 return View(cursoReg);
             }
         }
@@ -331,7 +331,7 @@ namespace WelraLia.Controllers
             if (cursoViewModel != null)
             {
                 this.FillDropDownList(cursoViewModel.codDisciplina, cursoViewModel.codCatedra, cursoViewModel.idProfesor);
-                this.FillDropDownList1();
+                this.FillDropDownListHorarios();
                 return View(cursoViewModel);
             }
             else
@@ -415,7 +415,7 @@ namespace WelraLia.Controllers
         public ActionResult IndexProfesor()
         {
             CursoService cursoService = new CursoService();
-            this.FillDropDownList2(0, 0);
+            this.FillDropDownListFiltros(0, 0);
             List<Curso> cursos = cursoService.GetCursosProfesor();
             return View(cursos);
         }
@@ -425,7 +425,7 @@ namespace WelraLia.Controllers
         {
             CursoService cursoService = new CursoService();
             
-            this.FillDropDownList2(disciplinas, catedras);
+            this.FillDropDownListFiltros(disciplinas, catedras);
             List<Curso> cursos = cursoService.GetCursosByFiltrosProfe(disciplinas, catedras);
             return View(cursos);
         }
@@ -434,8 +434,8 @@ namespace WelraLia.Controllers
         {
             CursoService cursoService = new CursoService();
             CursosModel cursoViewModel = new CursosModel();
-            Curso Curso = cursoService.GetById(id);
-            if (Curso == null)
+            Curso curso = cursoService.GetById(id);
+            if (curso == null)
             {
                 return View("Error");
             }
@@ -445,14 +445,14 @@ namespace WelraLia.Controllers
             List<Evaluacion> evaluaciones = cursoService.GetEvaluacionesByCurso(id);
             ViewData["Evaluaciones"] = evaluaciones;
 
-            cursoViewModel.codCurso = Curso.codCurso;
-            cursoViewModel.codDisciplina = Curso.codDisciplina.Value;
-            cursoViewModel.codCatedra = Curso.codCatedra.Value;
-            cursoViewModel.nombre = Curso.nombre;
-            cursoViewModel.año = Curso.año.Value;
-            cursoViewModel.cupo = Curso.cupo.Value;
+            cursoViewModel.codCurso = curso.codCurso;
+            cursoViewModel.codDisciplina = curso.codDisciplina.Value;
+            cursoViewModel.codCatedra = curso.codCatedra.Value;
+            cursoViewModel.nombre = curso.nombre;
+            cursoViewModel.año = curso.año.Value;
+            cursoViewModel.cupo = curso.cupo.Value;
 
-            if (Curso != null)
+            if (curso != null)
             {
                 return View(cursoViewModel);
             }
