@@ -120,12 +120,12 @@ namespace WelraLia.Models
             db.Personas.InsertOnSubmit(nuevaPersona);
             db.SubmitChanges();
 
-            Alumno nuevoAlumno2 = new Alumno();
-            nuevoAlumno2.codTipoDocumento = codTipoDoc;
-            nuevoAlumno2.nroDocumento = nuevoAlumno.nroDocumento;
-            nuevoAlumno2.fechaAlta = DateTime.Today;
-            nuevoAlumno2.idEstado = 1;
-            db.Alumno.InsertOnSubmit(nuevoAlumno2);
+            Alumno alumno = new Alumno();
+            alumno.codTipoDocumento = codTipoDoc;
+            alumno.nroDocumento = nuevoAlumno.nroDocumento;
+            alumno.fechaAlta = DateTime.Today;
+            alumno.idEstado = 1;
+            db.Alumno.InsertOnSubmit(alumno);
 
             Persona personaEditar = new Persona();
             personaEditar = GetPersonaByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
@@ -146,11 +146,11 @@ namespace WelraLia.Models
                     CreateTutor(nuevoAlumno.tutor);
                 }
 
-                Alumno alumno2Editar = new Alumno();
-                alumno2Editar = GetAlumnoByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
+                Alumno alumnoEditar = new Alumno();
+                alumnoEditar = GetAlumnoByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
 
-                alumno2Editar.codTipoDocTutor = nuevoAlumno.tutor.codTipoDocumento;
-                alumno2Editar.nroDocTutor = nuevoAlumno.tutor.nroDocumento;
+                alumnoEditar.codTipoDocTutor = nuevoAlumno.tutor.codTipoDocumento;
+                alumnoEditar.nroDocTutor = nuevoAlumno.tutor.nroDocumento;
                 db.SubmitChanges();
             }
 
@@ -375,7 +375,7 @@ namespace WelraLia.Models
             return personaAlumno;
         }
 
-        public AlumnoPersonaModel GetById2(int id)
+        public AlumnoPersonaModel GetByIdConTutor(int id)
         {
             AlumnoPersonaModel personaAlumno = new AlumnoPersonaModel();
             try
@@ -646,7 +646,7 @@ namespace WelraLia.Models
             db.SubmitChanges();
         }
 
-        public bool exitsTutor(int id)
+        public bool existTutor(int id)
         {
             Alumno alumno = GetAlumnoById(id);
             if (alumno.nroDocTutor != null)

@@ -66,10 +66,10 @@ namespace WelraLia.Controllers
 
             if (alumnoService.GetAlumnoById(id) == null)
                 return View("Error");
-            bool existTutor = alumnoService.exitsTutor(id);
+            bool existTutor = alumnoService.existTutor(id);
 
             if (existTutor) {
-                alumno = alumnoService.GetById2(id);
+                alumno = alumnoService.GetByIdConTutor(id);
                 PersonaModel tutor = new PersonaModel();
                 PersonaService tutorService = new PersonaService();
                 tutor = tutorService.GetPersonaByDni(alumno.tipoDocTutor, alumno.nroDocTutor);
@@ -163,13 +163,13 @@ namespace WelraLia.Controllers
 
             if (alumno.tutor.nroDocumento == 0) ModelState.Remove("tutor.fechaNacimiento"); // sin tutor
             if (ModelState.IsValid) {
-                AlumnoService personaService = new AlumnoService();
+                AlumnoService alumnoService = new AlumnoService();
 
-                TempData["contraseña"] = personaService.Create(alumno);
+                TempData["contraseña"] = alumnoService.Create(alumno);
 
                 int codTipoDoc = int.Parse(alumno.codTipoDocumento.ToString());
 
-                AlumnoPersonaModel persona = personaService.GetByDNI(codTipoDoc, alumno.nroDocumento);
+                AlumnoPersonaModel persona = alumnoService.GetByDNI(codTipoDoc, alumno.nroDocumento);
 
                 return RedirectToAction("Details", new { id = persona.idAlumno });
             }
@@ -190,9 +190,9 @@ namespace WelraLia.Controllers
 
             TelefonoService telService = new TelefonoService();
 
-            AlumnoService personaService = new AlumnoService();
+            AlumnoService alumnoService = new AlumnoService();
 
-            persona = personaService.exitsTutor(id) ? personaService.GetById2(id) : personaService.GetById(id);
+            persona = alumnoService.existTutor(id) ? alumnoService.GetByIdConTutor(id) : alumnoService.GetById(id);
 
             if (persona != null) {
                 TelefonoModel telFijoP = telService.GetTelefonoFijo(persona.nroDocumento, persona.codTipoDocumento);
