@@ -108,7 +108,7 @@ namespace WelraLia.Models
 
             Persona nuevaPersona = new Persona();
             nuevaPersona.nroDocumento = nuevoAlumno.nroDocumento;
-            int codTipoDoc = Convert.ToInt32(nuevoAlumno.codTipoDocumento.ToString());
+            int codTipoDoc = nuevoAlumno.codTipoDocumento.Value;
             nuevaPersona.codTipoDocumento = codTipoDoc;
             nuevaPersona.nombre = nuevoAlumno.nombre;
             nuevaPersona.apellido = nuevoAlumno.apellido;
@@ -493,7 +493,7 @@ namespace WelraLia.Models
             nombreUsuario = nombreUsuario.Trim();
             nombreUsuario = nombreUsuario.ToLowerInvariant();
 
-            string usuarioAux = nombreUsuario.Clone().ToString();
+            string usuarioAux = nombreUsuario;
             int cont = 1;
 
             while(existeUsuario(nombreUsuario))
@@ -510,7 +510,7 @@ namespace WelraLia.Models
         {
             Persona nuevaPersona = new Persona();
 
-            int codTipoDoc = Convert.ToInt32(persona.codTipoDocumento.ToString());
+            int codTipoDoc = persona.codTipoDocumento.Value;
             nuevaPersona.codTipoDocumento = codTipoDoc;
             nuevaPersona.nroDocumento = persona.nroDocumento;
             nuevaPersona.nombre = persona.nombre;
@@ -538,7 +538,7 @@ namespace WelraLia.Models
             db.SubmitChanges();
 
             Persona nuevaPersona = new Persona();
-            int codTipoDoc = Convert.ToInt32(persona.codTipoDocumento.ToString());
+            int codTipoDoc = persona.codTipoDocumento.Value;
             nuevaPersona.codTipoDocumento = codTipoDoc;
             nuevaPersona.nroDocumento = persona.nroDocumento;
             nuevaPersona.nombre = persona.nombre;

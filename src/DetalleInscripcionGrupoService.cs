@@ -26,7 +26,6 @@ namespace WelraLia.Models
         public void Create(DetalleGrupoBaile grupo)
         {
             DetalleInscripcionGrupo clase = new DetalleInscripcionGrupo();
-            var clienteServicio = new InscripcionService();
             clase.idGrupoBaile = grupo.idGrupoBaile;
             clase.año = grupo.año;
 

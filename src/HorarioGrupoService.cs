@@ -115,7 +115,7 @@ namespace WelraLia.Models
             
             catch(Exception e)
             {
-                string m = e.Message.ToString();
+                e.Message.ToString();
                 horario = null;
             }
             return horario;

@@ -25,7 +25,7 @@ namespace WelraLia.Models
             }
             catch (Exception e)
             {
-                string m = e.Message.ToString();
+                e.Message.ToString();
             }
             return localidades;
         }

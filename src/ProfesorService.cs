@@ -128,7 +128,7 @@ namespace WelraLia.Models
         // Devuelve la contraseña inicial del usuario creado, o null si la persona ya existia (no se crea usuario)
         public string Create(ProfesorPersona nuevoProfesor)
         {
-            int tipoDocumento = int.Parse(nuevoProfesor.codTipoDocumento.ToString());
+            int tipoDocumento = nuevoProfesor.codTipoDocumento.Value;
             string contraseña = null;
 
             if (!existPersona(nuevoProfesor.nroDocumento, tipoDocumento))

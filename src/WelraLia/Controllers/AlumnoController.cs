@@ -167,7 +167,7 @@ namespace WelraLia.Controllers
 
                 TempData["contraseña"] = alumnoService.Create(alumno);
 
-                int codTipoDoc = int.Parse(alumno.codTipoDocumento.ToString());
+                int codTipoDoc = alumno.codTipoDocumento.Value;
 
                 AlumnoPersonaModel persona = alumnoService.GetByDNI(codTipoDoc, alumno.nroDocumento);
 
@@ -326,7 +326,7 @@ namespace WelraLia.Controllers
                 AlumnoPersonaModel alumnoP = new AlumnoPersonaModel();
                 AlumnoService aService = new AlumnoService();
 
-                int codTipoDoc = int.Parse(alumno.codTipoDocumento.ToString());
+                int codTipoDoc = alumno.codTipoDocumento.Value;
 
                 int exist = aService.existAlumnoYPersona(codTipoDoc, alumno.nroDocumento);
 

@@ -43,12 +43,12 @@ namespace WelraLia.Controllers
                 }
                 else if (existe == 1)
                 {
-                    apm = aserv.GetByDNI(tipoDoc, (int)alumno.nroDocumento);
+                    apm = aserv.GetByDNI(tipoDoc, alumno.nroDocumento);
                     return RedirectToAction("Details", new { idAlumno = apm.idAlumno });
                 }
                 else if (existe == 2)
                 {
-                    apm = aserv.GetPersonaByDNI(tipoDoc, (int)alumno.nroDocumento);
+                    apm = aserv.GetPersonaByDNI(tipoDoc, alumno.nroDocumento);
                     return RedirectToAction("MensajeVerificacion", "Alumno", new { idTipo = tipoDoc, nroDoc = apm.nroDocumento });
                 }
             }
@@ -71,7 +71,6 @@ namespace WelraLia.Controllers
         public ActionResult DetailsCuotas(int idAlumno, int nroCuota)
         {
             CuotaService cserv = new CuotaService();
-            AlumnoService aserv = new AlumnoService();
 
             CuotaModel cuota = new CuotaModel();
             cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
@@ -116,7 +115,6 @@ namespace WelraLia.Controllers
         {
             CuotaService cserv = new CuotaService();
             CuotaModel cuota = new CuotaModel();
-            List<DetalleCuota> detalles = new List<DetalleCuota>();
             cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
 
             ControllerContext context = ControllerContext;

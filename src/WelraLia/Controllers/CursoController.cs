@@ -464,8 +464,6 @@ namespace WelraLia.Controllers
 
         public ActionResult DetailsAlumno(int id)
         {
-            PersonaService per = new PersonaService();
-
             CursoService cursoService = new CursoService();
 
             List<DetalleEvaluacion> notas = cursoService.GetAlumnosXCalificacion(id);
@@ -541,7 +539,6 @@ namespace WelraLia.Controllers
 
         public ActionResult DetailsArchivos(int id)
         {
-            CursoProfesorService cpService = new CursoProfesorService();
             CursoService cursoService = new CursoService();
             CursoProfesorModel newcp = new CursoProfesorModel();
             Curso curso = cursoService.GetById(id);

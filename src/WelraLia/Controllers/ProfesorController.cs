@@ -104,7 +104,7 @@ namespace WelraLia.Controllers
             {
                 ProfesorPersona profesorPersona = new ProfesorPersona();
                 ProfesorService serProfesor = new ProfesorService();
-                int codPersona = int.Parse(profesor.codTipoDocumento.ToString());
+                int codPersona = profesor.codTipoDocumento.Value;
                 int codExistProf=serProfesor.existProfesorYPersona(codPersona, profesor.nroDocumento);
                 if (codExistProf==0)
                 {                    
