@@ -104,21 +104,21 @@ namespace WelraLia.Controllers
             {
                 ProfesorPersona profesorPersona = new ProfesorPersona();
                 ProfesorService serProfesor = new ProfesorService();
-                int codPersona = profesor.codTipoDocumento.Value;
-                int codExistProf=serProfesor.existProfesorYPersona(codPersona, profesor.nroDocumento);
+                int codTipoDoc = profesor.codTipoDocumento.Value;
+                int codExistProf=serProfesor.existProfesorYPersona(codTipoDoc, profesor.nroDocumento);
                 if (codExistProf==0)
                 {                    
-                    return RedirectToAction("Create", new { idTipo = codPersona, nroDoc = profesor.nroDocumento });
+                    return RedirectToAction("Create", new { idTipo = codTipoDoc, nroDoc = profesor.nroDocumento });
                 }else{
                     if(codExistProf==1)
                     {                       
-                        profesorPersona=serProfesor.GetByDNI(codPersona,profesor.nroDocumento);
+                        profesorPersona=serProfesor.GetByDNI(codTipoDoc,profesor.nroDocumento);
                         return RedirectToAction("Edit", new { id = profesorPersona.idProfesor });
                     }else{
                         if(codExistProf==2)
                         {                            
-                            profesorPersona=serProfesor.GetPersonaByDNI(codPersona, profesor.nroDocumento);
-                            return RedirectToAction("MensajeVerificacion", new { idTipo = codPersona, nroDoc = profesorPersona.nroDocumento });
+                            profesorPersona=serProfesor.GetPersonaByDNI(codTipoDoc, profesor.nroDocumento);
+                            return RedirectToAction("MensajeVerificacion", new { idTipo = codTipoDoc, nroDoc = profesorPersona.nroDocumento });
                         }
                     }                    
                 }
