@@ -27,7 +27,6 @@ namespace WelraLia.Models
                 profesores = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, p1.fechaAlta as fechaAlta
                    from Profesor as p1, Persona as p2
                    where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").ToList<ProfesorPersona>();
-                return profesores;
             }
             catch (Exception)
             {

@@ -23,7 +23,6 @@ namespace WelraLia.Models
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
                where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
-                return telefono;
             }
             catch (Exception)
             {
@@ -40,7 +39,6 @@ namespace WelraLia.Models
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
                where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
-                return telefono;
             }
             catch (Exception)
             {
@@ -57,7 +55,6 @@ namespace WelraLia.Models
                 telefonos = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                    from Telefono as t1, TipoTelefono as t2
                    where t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).ToList<TelefonoModel>();
-                return telefonos;
             }
             catch (Exception)
             {
@@ -75,7 +72,6 @@ namespace WelraLia.Models
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
                where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
-                return telefono;
             }
             catch (Exception)
             {
@@ -92,7 +88,6 @@ namespace WelraLia.Models
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
                where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
-                return telefono;
             }
             catch (Exception)
             {
