@@ -36,7 +36,7 @@ namespace WelraLia.Models
                     string origen = "contacto@escuela.example";
                     // The visitor's mail address only appears in the subject; the From address
                     // must stay the account whose credentials authenticate below.
-                    MailAddress from = new MailAddress("contacto@escuela.example", nombre + " " + apellido);
+                    MailAddress from = new MailAddress(origen, nombre + " " + apellido);
                     MailAddress to = new MailAddress(origen, nombre + " " + apellido);
                     const string asunto = "Mail de ";
                     string cuerpo = asunto + mailContacto;

@@ -63,7 +63,7 @@ namespace WelraLia.Models
             const string caracteres = "ABCDEFGHJKLMNPQRSTUVWXYZ23456789"; // 32: cada byte elige uno sin sesgo
             byte[] azar = new byte[10];
             new RNGCryptoServiceProvider().GetBytes(azar);
-            return new string(azar.Select(b => caracteres[b % 32]).ToArray());
+            return new string(azar.Select(b => caracteres[b % caracteres.Length]).ToArray());
         }
     }
 }
