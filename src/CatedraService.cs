@@ -141,8 +141,8 @@ namespace WelraLia.Models
             {
                 // Keeps only the text after the last backslash or slash, e.g. "C:\docs\a.pdf" becomes
                 // "a.pdf". With neither the index is -1 and the whole name is kept.
-                int largoInput = a.nombre.LastIndexOfAny(new[] { '\\', '/' });
-                a.nombre = a.nombre.Substring(largoInput + 1);
+                int puntoBarra = a.nombre.LastIndexOfAny(new[] { '\\', '/' });
+                a.nombre = a.nombre.Substring(puntoBarra + 1);
             }
             return detalleArchivoSalida;
         }

@@ -208,8 +208,8 @@ namespace WelraLia.Models
         // ========================================================================================
         public GrupoBaile GetByIdGrupo(int id)
         {
-            GrupoBaile detalle = db.GrupoBaile.FirstOrDefault(x => x.idGrupoBaile == id);
-            return detalle;
+            GrupoBaile grupo = db.GrupoBaile.FirstOrDefault(x => x.idGrupoBaile == id);
+            return grupo;
         }
         // ========================================================================================
         // CREATE GRUPO

@@ -252,8 +252,8 @@ namespace WelraLia.Models
         // ========================================================================================
         public Disciplina GetDisciplinaByCatedra(int? cod)
         {
-            Disciplina catedra = db.Disciplina.FirstOrDefault(x => x.codDisciplina == cod);
-            return catedra;
+            Disciplina disciplina = db.Disciplina.FirstOrDefault(x => x.codDisciplina == cod);
+            return disciplina;
         }
 
         // ========================================================================================

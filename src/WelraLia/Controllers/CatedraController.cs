@@ -14,9 +14,9 @@ namespace WelraLia.Controllers
         {
             WelraLiaDataContext db = new WelraLiaDataContext();
             SelectList disciplinaList = new SelectList(db.Disciplina.Where(x => x.idEstado == 1).ToList(), "codDisciplina", "nombre", codDisciplina);
-            SelectList tipoDiscList = new SelectList(db.TipoCatedra, "idTipoCatedra", "nombre", idTipoCatedra);
+            SelectList tipoCatedraList = new SelectList(db.TipoCatedra, "idTipoCatedra", "nombre", idTipoCatedra);
             ViewData["Disciplinas"] = disciplinaList;
-            ViewData["TipoCatedra"] = tipoDiscList;
+            ViewData["TipoCatedra"] = tipoCatedraList;
         }
 
         public void FillDropDownListFiltros(int? codDisciplina = 0, int? codCatedra = 0, int? idEstado = 0)
