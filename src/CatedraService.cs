@@ -136,7 +136,7 @@ namespace WelraLia.Models
         public List<MaterialEstudioCatedra> GetArchivos(int codCatedra)
         {
             List<MaterialEstudioCatedra> detalleArchivoSalida = new List<MaterialEstudioCatedra>();
-            detalleArchivoSalida = db.MaterialEstudioCatedras.Where<MaterialEstudioCatedra>(x => x.codCatedra == codCatedra).ToList();
+            detalleArchivoSalida = db.MaterialEstudioCatedras.Where(x => x.codCatedra == codCatedra).ToList();
             foreach (var a in detalleArchivoSalida)
             {
                 // Keeps only the text after the last backslash or slash, e.g. "C:\docs\a.pdf" becomes
@@ -150,12 +150,12 @@ namespace WelraLia.Models
         public MaterialEstudioCatedra GetMaterialById(int idMaterial)
         {
             // Single throws if the id is not found or matches more than one row.
-            return db.MaterialEstudioCatedras.Where<MaterialEstudioCatedra>(x => x.idMaterialCatedra == idMaterial).Single<MaterialEstudioCatedra>();
+            return db.MaterialEstudioCatedras.Where(x => x.idMaterialCatedra == idMaterial).Single();
         }
 
         public List<Curso> GetCursosByCatedra(int codCatedra)
         {
-            return db.Curso.Where<Curso>(x => x.codCatedra == codCatedra).ToList();
+            return db.Curso.Where(x => x.codCatedra == codCatedra).ToList();
 
         }
 
@@ -283,7 +283,7 @@ namespace WelraLia.Models
             {
                 catedraEncontrada = db.ExecuteQuery<Catedra>(@"select c1.codCatedra, c1.denominacion, c1.codDisciplina, c1.idTipoCatedra 
                            from Catedra as c1
-                           where c1.denominacion like {0} and c1.idEstado != 2 and c1.codDisciplina = {1}", catedra, disciplina).Single<Catedra>();
+                           where c1.denominacion like {0} and c1.idEstado != 2 and c1.codDisciplina = {1}", catedra, disciplina).Single();
             }
             catch (Exception ex)
             {
@@ -295,7 +295,7 @@ namespace WelraLia.Models
         }
         public List<Coreografia> GetCoreografias(int id)
         {
-            return db.Coreografia.Where<Coreografia>(x => x.codCatedra == id).ToList();
+            return db.Coreografia.Where(x => x.codCatedra == id).ToList();
         }
     }
 

@@ -26,7 +26,7 @@ namespace WelraLia.Models
             {
                 profesores = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, p1.fechaAlta as fechaAlta
                    from Profesor as p1, Persona as p2
-                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").ToList<ProfesorPersona>();
+                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").ToList();
             }
             catch (Exception)
             {
@@ -42,7 +42,7 @@ namespace WelraLia.Models
             {
                 profesor = db.ExecuteQuery<String>(@"select p2.nombre as nombre
                    from Profesor as p1, Persona as p2
-                   where p1.idProfesor = " + id + " and p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").Single<String>();
+                   where p1.idProfesor = " + id + " and p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").Single();
                 return profesor;
             }
             catch (Exception ex)
@@ -60,7 +60,7 @@ namespace WelraLia.Models
             {
                 profesor = db.ExecuteQuery<String>(@"select p2.apellido as apellido
                    from Profesor as p1, Persona as p2
-                   where p1.idProfesor = " + id + " and p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").Single<String>();
+                   where p1.idProfesor = " + id + " and p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1").Single();
                 return profesor;
             }
             catch (Exception ex)
@@ -83,7 +83,7 @@ namespace WelraLia.Models
             {
                 profesores = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, p1.fechaAlta as fechaAlta
                    from Profesor as p1, Persona as p2
-                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1 and (p2.nombre like {0} or p2.apellido like {0}) group by p1.idProfesor, p1.codTipoDocumento, p1.nroDocumento, p2.nombre, p2.apellido, p1.fechaAlta", "%" + nombre + "%").ToList<ProfesorPersona>();
+                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p1.idEstado = 1 and (p2.nombre like {0} or p2.apellido like {0}) group by p1.idProfesor, p1.codTipoDocumento, p1.nroDocumento, p2.nombre, p2.apellido, p1.fechaAlta", "%" + nombre + "%").ToList();
                 return profesores;
             }
             catch (Exception ex)
@@ -99,7 +99,7 @@ namespace WelraLia.Models
             try
             {
                 d = db.ExecuteQuery<Domicilio>(@"select MAX(d1.codDomicilio) as codDomicilio
-                   from Domicilio as d1").Single<Domicilio>();
+                   from Domicilio as d1").Single();
                 return d;
             }
             catch (Exception ex)
@@ -317,7 +317,7 @@ namespace WelraLia.Models
             {
                 persona = db.ExecuteQuery<Persona>(@"select *
                    from Persona as p1
-                   where p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single<Persona>();
+                   where p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single();
                 return persona;
             }
             catch (Exception ex)
@@ -334,7 +334,7 @@ namespace WelraLia.Models
             {
                 d = db.ExecuteQuery<Domicilio>(@"select *
                    from Domicilio as d1
-                   where d1.codDomicilio = " + id).Single<Domicilio>();
+                   where d1.codDomicilio = " + id).Single();
                 return d;
             }
             catch (Exception ex)
@@ -350,7 +350,7 @@ namespace WelraLia.Models
             {
                 b = db.ExecuteQuery<Barrio>(@"select *
                    from Barrio as b1
-                   where b1.codBarrio = " + id).Single<Barrio>();
+                   where b1.codBarrio = " + id).Single();
                 return b;
             }
             catch (Exception ex)
@@ -366,7 +366,7 @@ namespace WelraLia.Models
             {
                 l = db.ExecuteQuery<Localidad>(@"select *
                    from Localidad as l1
-                   where l1.codLocalidad = " + id).Single<Localidad>();
+                   where l1.codLocalidad = " + id).Single();
                 return l;
             }
             catch (Exception ex)
@@ -383,7 +383,7 @@ namespace WelraLia.Models
             {
                 profesor = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, t1.nombre as tipoDocumento, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, s1.descripcion as sexo, p2.fechaNacimiento as fechaNacimiento, p2.mail as mail, d1.calle as calle, d1.numero as numero, d1.piso as piso, d1.depto as depto, b1.nombre as barrio, b1.codigoPostal as codigoPostal, l1.nombre as localidad, p3.nombre as provincia, p2.idSexo as idSexo, p3.codProvincia as codProvincia, l1.codLocalidad as codLocalidad, b1.codBarrio as codBarrio, p2.nombreUsuario as nombreUsuario
                    from Profesor as p1, Persona as p2, Sexo as s1, Domicilio as d1, Barrio as b1, Localidad as l1, Provincia as p3, TipoDocumento as t1
-                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p2.idSexo = s1.idSexo and p2.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p1.codTipoDocumento = t1.codTipoDocumento and p1.idProfesor = " + id).Single<ProfesorPersona>();
+                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p2.idSexo = s1.idSexo and p2.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p1.codTipoDocumento = t1.codTipoDocumento and p1.idProfesor = " + id).Single();
                 return profesor;
             }
             catch (Exception ex)
@@ -400,7 +400,7 @@ namespace WelraLia.Models
             {
                 profesor = db.ExecuteQuery<ProfesorPersona>(@"select p1.idProfesor as idProfesor, p1.idProfesor as idProfesor, p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p2.nombre as nombre, p2.apellido as apellido, s1.descripcion as sexo, p2.fechaNacimiento as fechaNacimiento, p2.mail as mail, d1.calle as calle, d1.numero as numero, d1.piso as piso, d1.depto as depto, b1.nombre as barrio, b1.codigoPostal as codigoPostal, l1.nombre as localidad, p3.nombre as provincia, p2.idSexo as idSexo, p3.codProvincia as codProvincia, l1.codLocalidad as codLocalidad, b1.codBarrio as codBarrio
                    from Profesor as p1, Persona as p2, Sexo as s1, Domicilio as d1, Barrio as b1, Localidad as l1, Provincia as p3, TipoDocumento as t1
-                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p2.idSexo = s1.idSexo and p2.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p2.codTipoDocumento = t1.codTipoDocumento and p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single<ProfesorPersona>();
+                   where p1.codTipoDocumento = p2.codTipoDocumento and p1.nroDocumento = p2.nroDocumento and p2.idSexo = s1.idSexo and p2.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p2.codTipoDocumento = t1.codTipoDocumento and p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single();
                 return profesor;
             }
             catch (Exception ex)
@@ -417,7 +417,7 @@ namespace WelraLia.Models
             {
                 persona = db.ExecuteQuery<ProfesorPersona>(@"select p1.codTipoDocumento as codTipoDocumento, p1.nroDocumento as nroDocumento, p1.nombre as nombre, p1.apellido as apellido, s1.descripcion as sexo, p1.fechaNacimiento as fechaNacimiento, p1.mail as mail, d1.calle as calle, d1.numero as numero, d1.piso as piso, d1.depto as depto, b1.nombre as barrio, b1.codigoPostal as codigoPostal, l1.nombre as localidad, p3.nombre as provincia, p1.idSexo as idSexo, p3.codProvincia as codProvincia, l1.codLocalidad as codLocalidad, b1.codBarrio as codBarrio
                    from Persona as p1, Sexo as s1, Domicilio as d1, Barrio as b1, Localidad as l1, Provincia as p3, TipoDocumento as t1
-                   where p1.idSexo = s1.idSexo and p1.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p1.codTipoDocumento = t1.codTipoDocumento and p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single<ProfesorPersona>();
+                   where p1.idSexo = s1.idSexo and p1.codDomicilio = d1.codDomicilio and d1.codBarrio = b1.codBarrio and b1.codLocalidad = l1.codLocalidad and l1.codProvincia = p3.codProvincia and p1.codTipoDocumento = t1.codTipoDocumento and p1.codTipoDocumento = " + tipoDoc + " and p1.nroDocumento = " + nroDoc).Single();
                 return persona;
             }
             catch (Exception ex)

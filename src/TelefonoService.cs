@@ -22,7 +22,7 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
+               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault();
             }
             catch (Exception)
             {
@@ -38,7 +38,7 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<Telefono>(@"select t1.numero as numero
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<Telefono>();
+               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault();
             }
             catch (Exception)
             {
@@ -54,7 +54,7 @@ namespace WelraLia.Models
             {
                 telefonos = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                    from Telefono as t1, TipoTelefono as t2
-                   where t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).ToList<TelefonoModel>();
+                   where t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).ToList();
             }
             catch (Exception)
             {
@@ -71,7 +71,7 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
+               where t2.descripcion like 'Fijo' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault();
             }
             catch (Exception)
             {
@@ -87,7 +87,7 @@ namespace WelraLia.Models
             {
                 telefono = db.ExecuteQuery<TelefonoModel>(@"select t1.numero as numero, t2.descripcion as tipo
                from Telefono as t1, TipoTelefono as t2
-               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault<TelefonoModel>();
+               where t2.descripcion like 'Celular' and t1.idTipo = t2.idTipo and t1.nroDocumento = {0} and t1.codTipoDocumento = {1}", nroDoc, tipoDoc).SingleOrDefault();
             }
             catch (Exception)
             {

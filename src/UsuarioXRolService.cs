@@ -16,7 +16,7 @@ namespace WelraLia.Models
         }
         public List<UsuarioXRol> GetRoles(String username)
         {
-            List<UsuarioXRol> lista = db.UsuarioXRols.Where(x => x.nombreUsuario == username).ToList<UsuarioXRol>();
+            List<UsuarioXRol> lista = db.UsuarioXRols.Where(x => x.nombreUsuario == username).ToList();
 
             return lista;
 
