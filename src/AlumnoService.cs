@@ -127,8 +127,7 @@ namespace WelraLia.Models
             alumno.idEstado = 1;
             db.Alumno.InsertOnSubmit(alumno);
 
-            Persona personaEditar = new Persona();
-            personaEditar = GetPersonaByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
+            Persona personaEditar = GetPersonaByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
 
             int codDom = domicilio.codDomicilio;
             personaEditar.codDomicilio = codDom;
@@ -146,8 +145,7 @@ namespace WelraLia.Models
                     CreateTutor(nuevoAlumno.tutor);
                 }
 
-                Alumno alumnoEditar = new Alumno();
-                alumnoEditar = GetAlumnoByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
+                Alumno alumnoEditar = GetAlumnoByNroDocYTipoDoc(nuevoAlumno.nroDocumento, nuevoAlumno.codTipoDocumento);
 
                 alumnoEditar.codTipoDocTutor = nuevoAlumno.tutor.codTipoDocumento;
                 alumnoEditar.nroDocTutor = nuevoAlumno.tutor.nroDocumento;
@@ -553,8 +551,7 @@ namespace WelraLia.Models
 
             db.SubmitChanges();
 
-            Persona personaEditar = new Persona();
-            personaEditar = GetPersonaByNroDocYTipoDoc(persona.nroDocumento, persona.codTipoDocumento);
+            Persona personaEditar = GetPersonaByNroDocYTipoDoc(persona.nroDocumento, persona.codTipoDocumento);
 
             //codDom es el domicilio que se acaba de agregar
             int codDom = domicilio.codDomicilio;

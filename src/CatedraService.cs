@@ -135,8 +135,7 @@ namespace WelraLia.Models
 
         public List<MaterialEstudioCatedra> GetArchivos(int codCatedra)
         {
-            List<MaterialEstudioCatedra> detalleArchivoSalida = new List<MaterialEstudioCatedra>();
-            detalleArchivoSalida = db.MaterialEstudioCatedras.Where(x => x.codCatedra == codCatedra).ToList();
+            List<MaterialEstudioCatedra> detalleArchivoSalida = db.MaterialEstudioCatedras.Where(x => x.codCatedra == codCatedra).ToList();
             foreach (var a in detalleArchivoSalida)
             {
                 // Keeps only the text after the last backslash or slash, e.g. "C:\docs\a.pdf" becomes

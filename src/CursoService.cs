@@ -264,8 +264,7 @@ namespace WelraLia.Models
 
         public List<MaterialEstudio> GetArchivos(int codCurso)
         {
-            List<MaterialEstudio> materialestudio = new List<MaterialEstudio>();
-            materialestudio = db.MaterialEstudios.Where(x => x.codCurso == codCurso).ToList();
+            List<MaterialEstudio> materialestudio = db.MaterialEstudios.Where(x => x.codCurso == codCurso).ToList();
 
             foreach (MaterialEstudio item in materialestudio)
             {

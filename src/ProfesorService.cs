@@ -177,8 +177,7 @@ namespace WelraLia.Models
                 p.idEstado = 1;
                 db.Profesors.InsertOnSubmit(p);
 
-                Persona actualizarP = new Persona();
-                actualizarP = GetPersonaByNroDocYTipoDoc(nuevoProfesor.nroDocumento, nuevoProfesor.codTipoDocumento);
+                Persona actualizarP = GetPersonaByNroDocYTipoDoc(nuevoProfesor.nroDocumento, nuevoProfesor.codTipoDocumento);
                 actualizarP.codDomicilio = nuevoDomicilio.codDomicilio;
                 db.SubmitChanges();
 

@@ -72,8 +72,7 @@ namespace WelraLia.Controllers
         {
             CuotaService cserv = new CuotaService();
 
-            CuotaModel cuota = new CuotaModel();
-            cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
+            CuotaModel cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
             List<DetalleCuotaDisciplinaModel> dcd = cserv.GetDetalleCuotaDisciplina(nroCuota, idAlumno);
             List<DetalleCuotaGrupoModel> dcg = cserv.GetDetalleCuotaGrupo(nroCuota, idAlumno);
             ViewData["detalleDisciplinas"] = dcd;
@@ -85,8 +84,7 @@ namespace WelraLia.Controllers
         public ActionResult PagoCuota(int idAlumno, int nroCuota)
         {
             CuotaService cserv = new CuotaService();
-            CuotaModel cuota = new CuotaModel();
-            cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
+            CuotaModel cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
             Session["detalles"] = getDetallesCuota(idAlumno, nroCuota);
             return View(cuota);
         }
@@ -114,8 +112,7 @@ namespace WelraLia.Controllers
         public ActionResult PDF(int idAlumno, int nroCuota)
         {
             CuotaService cserv = new CuotaService();
-            CuotaModel cuota = new CuotaModel();
-            cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
+            CuotaModel cuota = cserv.GetDetalleCuotaAlumno(idAlumno, nroCuota);
 
             ControllerContext context = ControllerContext;
             string viewName = "PDF";
@@ -138,8 +135,7 @@ namespace WelraLia.Controllers
                     doc.Add(new Paragraph("DNI: " + cuota.nroDocumento + " " + cuota.nombre.Trim() + " " + cuota.apellido.Trim()));
                     doc.Add(new Paragraph("Cuota N°: " + cuota.nroCuota + "- " + cuota.mes.Trim() + "- " + cuota.año));
 
-                    List<DetalleCuota> detalle = new List<DetalleCuota>();
-                    detalle = getDetallesCuota(idAlumno, nroCuota);
+                    List<DetalleCuota> detalle = getDetallesCuota(idAlumno, nroCuota);
                     foreach (DetalleCuota d in detalle)
                     {
                         doc.Add(new Paragraph(d.detalle.Trim() + " $" + d.monto));
